@@ -101,9 +101,8 @@ public class GameDataManager : MonoBehaviour
 		goldUI.text = gold + "";
 
 		// Fills the bar from the exp earned this level. For example, with bEXP 100, limitexp 150
-		// and EXP 200 it gives 50 / 50 = 1.0. The divisor uses limitexp rather than the level
-		// span, so the bar reaches full before the threshold.
-		expUI.value = (lastlimitexp - bEXP) / (EXP - lastlimitexp);	
+		// and EXP 200 it gives 50 / 100 = 0.5.
+		expUI.value = (lastlimitexp - bEXP) / (EXP - bEXP);	
 		LevelUP ();
 
 	}

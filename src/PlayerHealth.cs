@@ -859,7 +859,7 @@ public class PlayerHealth : MonoBehaviour
 			{
 
 			}else{
-				riverdamageAmount = col.gameObject.GetComponent<river>().riverdamage;
+				damageAmount = riverdamageAmount = col.gameObject.GetComponent<river>().riverdamage;
 
 				// The river uses its own period of 1 second, but it is measured against the same
 				// lastHitTime as all the other sources.

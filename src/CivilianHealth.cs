@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// A civilian's health.
+/// </summary>
+public class CivilianHealth : EnemyHealth
+{
+}
