@@ -80,7 +80,7 @@ public sealed class HostSession
 				Physics.tapped = null;
 				break;
 			case "show":
-				Show(Named(w[1], false));
+				Show(Named(string.Join(" ", w, 1, w.Length - 1), false));
 				break;
 			case "quit":
 				Engine.QuitRequested = true;
