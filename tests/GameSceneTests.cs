@@ -27,6 +27,23 @@ public class GameSceneTests
 	}
 
 	[Fact]
+	public void TheLevel15HeadRegeneratesHealthUpToTheMaximum()
+	{
+		using (Play play = new Play())
+		{
+			play.Save(exp: 100, story: 2).Game().Run("touch River", "stay River 1.1");
+			float hurt = Play.Health.health;
+			Assert.True(hurt < 81f);
+			play.Run("frames 50");
+			Assert.True(Play.Active("HeroLevel15Head") && !Play.Active("HeroLevel30WingL") && Play.Active("level15HPget1"));
+			Assert.Equal(hurt + 0.8f, Play.Health.health, 2);
+			Assert.Contains("audio: hpgetClip", play.Log.ToString());
+			play.Run("frames 1300");
+			Assert.True(Play.Health.health >= 100f && !Play.Active("level15HPget1"));
+		}
+	}
+
+	[Fact]
 	public void ANewPlayerGetsTheSleepingHeroAndTheFirstStopWakesIt()
 	{
 		using (Play play = new Play())
