@@ -125,7 +125,7 @@ public sealed class HostSession
 	/// The object of that name, an active one first. For a trigger, a missing name makes a trigger
 	/// object tagged with it (stage gates, doors, keys, tutorial zones).
 	/// </summary>
-	static GameObject Named(string name, bool makeTrigger)
+	public static GameObject Named(string name, bool makeTrigger)
 	{
 		GameObject found = GameObject.Find(name);
 		foreach (GameObject o in Engine.Objects)

@@ -50,15 +50,7 @@ public sealed class Play : IDisposable
 
 	public static GameObject Obj(string name)
 	{
-		GameObject found = GameObject.Find(name);
-		foreach (GameObject o in Engine.Objects)
-		{
-			if (found == null && o.name == name)
-			{
-				found = o;
-			}
-		}
-		return found;
+		return HostSession.Named(name, false);
 	}
 
 	public static bool Active(string name)

@@ -222,7 +222,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Unity stops the coroutines of an object that goes inactive.</summary>
-		internal static void Deactivated(GameObject o)
+		internal static void Deactivated()
 		{
 			coroutines.RemoveAll(c => !c.owner.gameObject.activeInHierarchy);
 		}
@@ -245,7 +245,7 @@ namespace UnityEngine
 				Destroy(child.gameObject);
 			}
 			objects.Remove(o);
-			Deactivated(o);
+			Deactivated();
 		}
 
 		internal static GameObject Clone(GameObject original)

@@ -88,7 +88,7 @@ namespace UnityEngine
 			}
 			else if (before && !activeInHierarchy)
 			{
-				Engine.Deactivated(this);
+				Engine.Deactivated();
 			}
 		}
 
