@@ -271,10 +271,10 @@ public static class Scenes
 	}
 
 	/// <summary>
-	/// Gives every unset engine or NGUI reference of the game's scripts (the scripts find their own
-	/// kind themselves) a blank placeholder named after its field: an
-	/// object (hidden when the scene keeps it hidden) with a collider, an animation and the component
-	/// the field asks for; a label's text is its field's name. Fields of the same name share one.
+	/// Gives every unset engine or NGUI reference of the game's scripts (they find the game's own
+	/// scripts themselves) a blank placeholder named after its field: an object (hidden when the scene
+	/// keeps it hidden) with a collider, an animation and the component the field asks for; a label's
+	/// text is its field's name. Fields of the same name share one.
 	/// PlayerControl.ControlUI stays unset, as in the scene: set, it would block the tap that ends the
 	/// first-meeting pause.
 	/// </summary>
