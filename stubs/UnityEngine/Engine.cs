@@ -131,20 +131,8 @@ namespace UnityEngine
 			{
 				return false;
 			}
-			foreach (Component c in a.components.ToArray())
-			{
-				if (c is MonoBehaviour script)
-				{
-					Call(script, message, cb);
-				}
-			}
-			foreach (Component c in b.components.ToArray())
-			{
-				if (c is MonoBehaviour script)
-				{
-					Call(script, message, ca);
-				}
-			}
+			a.SendMessage(message, cb);
+			b.SendMessage(message, ca);
 			return true;
 		}
 
