@@ -127,6 +127,7 @@ public class PlayerControl : MonoBehaviour
 	private float supertime;
 	private bool supermodeTrue;
 	private float lastneedBigattackmana;
+	private bool bigattackon;
 	public float needLastSupermana;
 	public float needLastMagicmana;
 	private bool ep1once = true;
@@ -2790,11 +2791,11 @@ public class PlayerControl : MonoBehaviour
 
 
 
-			// The sword animation is started before the object is deactivated on the next line.
+			// The pickup stays for the sword animation, until the sword tutorial opens.
 			col.transform.FindChild("SwordSprite").GetComponent<Animation>().Play();
 			col.gameObject.GetComponent<BoxCollider>().enabled = false;
 			StartCoroutine(SwordTutorial());
-			col.gameObject.SetActive(false);
+			Destroy(col.gameObject, 1.3f);
 		}
 		else if (col.gameObject.tag == "AttackTuto")///////조준샷 튜토리얼
 		{
@@ -3466,7 +3467,7 @@ public class PlayerControl : MonoBehaviour
 		firebg.SetActive(true);
 		ObjectPool.instance.stage1obj.SetActive(false);
 		ObjectPool.instance.stage11obj.SetActive(true);
-		ObjectPool.instance.stageBoss1.SetActive(false);
+		ObjectPool.instance.stageBoss0.SetActive(false);
 		Boss0HPBar.SetActive(false);
 		Boss0.SetActive(false);
 		EnemyPool.instance.EnemyStgae11.SetActive(true);
@@ -3788,8 +3789,8 @@ public class PlayerControl : MonoBehaviour
 
 	}
 	/// <summary>
-	/// The big attack doubles heroattack for 1 s. bigattackrestor then sets it from the attack
-	/// level, not from the value before doubling.
+	/// The big attack doubles heroattack until 1 s after the last press; a press within that time
+	/// does not double it again. bigattackrestor then halves it back.
 	/// </summary>
 	public void BigAttackButton()
 	{
@@ -3804,13 +3805,16 @@ public class PlayerControl : MonoBehaviour
 			audiomanager.PlayOnShot(audiomanager.bigClip);
 			stamina -= lastneedBigattackmana;
 			nowmana.text = stamina + "";
-			// If pressed again within the 1 s window, the doubling compounds until the restore
-			// runs.
-			playerhealth.heroattack = playerhealth.heroattack * 2;
+			if (bigattackon == false)
+			{
+				playerhealth.heroattack = playerhealth.heroattack * 2;
+			}
+			bigattackon = true;
 			anim.SetFloat("NewRun", 0);
 			anim.SetBool("Bigattack", true);
 
-			StartCoroutine(bigattackrestor());
+			StopCoroutine("bigattackrestor");
+			StartCoroutine("bigattackrestor");
 		}
 		
 	}
@@ -3847,8 +3851,8 @@ public class PlayerControl : MonoBehaviour
 		IEnumerator bigattackrestor()
 		{
 		yield return new WaitForSeconds(1f);
-		int attacklevel = StateManager.Instance.attacklevelmethod();
-		playerhealth.heroattack = StateManager.Instance.newattack(attacklevel);
+		playerhealth.heroattack = playerhealth.heroattack / 2;
+		bigattackon = false;
 		anim.SetFloat("NewRun", 0);
 		anim.SetBool("Bigattack", false);
 		anim.SetBool("Backattack", true);
@@ -3945,7 +3949,8 @@ public class PlayerControl : MonoBehaviour
 			anim.SetBool("SuperModeBool", true);
 			audiomanager.PlayOnShot(audiomanager.supermodeClip);
 			initSpeed = initSpeed+superSpeed;
-			StartCoroutine(restor());
+			StopCoroutine("restor");
+			StartCoroutine("restor");
 		}
 		
 	}

@@ -1035,8 +1035,8 @@ public class PlayerHealth : MonoBehaviour
 	{
 		Vector3 spawnPos = new Vector3(transform.position.x+100,transform.position.y,transform.position.z);
 		
-		// This label shows whatever NdamageAmount held when the method was called.
-		herodamagelabel.text = NdamageAmount.ToString("N1")+"";
+		// The label shows the hit about to be taken: its damage less armor, floored at zero.
+		herodamagelabel.text = Mathf.Max(damageAmount - heroarmor, 0f).ToString("N1")+"";
 		Instantiate(herodamageObj,spawnPos,transform.rotation);
 	}
 	void HeroSuperDamageText()

@@ -20,7 +20,7 @@ public class StageWepon : MonoBehaviour {
         if (Time.time > lastEShootTime + 3)
         {
             lastEShootTime = Time.time;
-            int random = Random.Range(1, 2);
+            int random = Random.Range(1, 3);
             StartCoroutine(pattern(random));
 
         }

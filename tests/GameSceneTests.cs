@@ -116,6 +116,11 @@ public class GameSceneTests
 			Assert.Contains("audio: bigClip", play.Log.ToString());
 			play.Run("frames 51");
 			Assert.Equal(5f, Play.Health.heroattack);
+
+			play.Save(exp: 100, story: 3).Game().Run("frames 1", "click StopButton", "touch SwordGet", "click bigattackR");
+			Assert.Equal(210f, Play.Health.heroattack);
+			play.Run("frames 51");
+			Assert.Equal(105f, Play.Health.heroattack);
 		}
 	}
 

@@ -30,6 +30,7 @@ namespace UnityEngine
 		static bool loading;
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		static readonly List<KeyValuePair<Object, double>> destroys = new List<KeyValuePair<Object, double>>();
 		static readonly List<GameObject[]> stays = new List<GameObject[]>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
@@ -43,6 +44,7 @@ namespace UnityEngine
 		{
 			objects.Clear();
 			coroutines.Clear();
+			destroys.Clear();
 			stays.Clear();
 			clock = 0;
 			frame = 0;
@@ -60,6 +62,7 @@ namespace UnityEngine
 			pendingScene = null;
 			objects.Clear();
 			coroutines.Clear();
+			destroys.Clear();
 			stays.Clear();
 			loading = true;
 			try
@@ -114,6 +117,11 @@ namespace UnityEngine
 				{
 					coroutines.Remove(c);
 				}
+			}
+			foreach (KeyValuePair<Object, double> d in destroys.FindAll(d => clock >= d.Value - 1e-4))
+			{
+				destroys.Remove(d);
+				Destroy(d.Key);
 			}
 			Broadcast("LateUpdate");
 			LoadPendingScene();
@@ -290,6 +298,16 @@ namespace UnityEngine
 				CloneTree(child.gameObject, copy.transform, copies);
 			}
 			return copy;
+		}
+
+		internal static void DestroyLater(Object obj, float t)
+		{
+			destroys.Add(new KeyValuePair<Object, double>(obj, clock + t));
+		}
+
+		internal static void StopCoroutines(MonoBehaviour owner, string methodName)
+		{
+			coroutines.RemoveAll(c => c.owner == owner && c.methodName == methodName);
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)

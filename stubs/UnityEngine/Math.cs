@@ -183,6 +183,11 @@ namespace UnityEngine
 			return (float)Math.Pow(f, p);
 		}
 
+		public static float Max(float a, float b)
+		{
+			return a > b ? a : b;
+		}
+
 		public static float Abs(float f)
 		{
 			return Math.Abs(f);

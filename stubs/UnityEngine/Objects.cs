@@ -22,6 +22,12 @@ namespace UnityEngine
 			Engine.Destroy(obj);
 		}
 
+		/// <summary>Destroys the object after t seconds of scaled game time.</summary>
+		public static void Destroy(Object obj, float t)
+		{
+			Engine.DestroyLater(obj, t);
+		}
+
 		/// <summary>Copies a GameObject with copies of its components and children.</summary>
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
@@ -312,7 +318,15 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName)
 		{
-			return StartCoroutine((IEnumerator)Engine.Method(GetType(), methodName, 0).Invoke(this, null));
+			Coroutine c = StartCoroutine((IEnumerator)Engine.Method(GetType(), methodName, 0).Invoke(this, null));
+			c.methodName = methodName;
+			return c;
+		}
+
+		/// <summary>Stops this script's coroutines that were started by this method name.</summary>
+		public void StopCoroutine(string methodName)
+		{
+			Engine.StopCoroutines(this, methodName);
 		}
 	}
 
@@ -320,6 +334,7 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
+		internal string methodName;
 		internal int frame;
 		internal double resumeAt;
 	}
