@@ -865,13 +865,13 @@ public class PlayerControl : MonoBehaviour
 			stagecountlabel.text = 1 + "";
 			// FindObjectsOfType returns only active objects. Enemies in stage groups that are
 			// still inactive keep their prefab values until a later trigger finds them.
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 				civilianenemy.enemydamage = 0.3f*clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -879,7 +879,7 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 15 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
@@ -894,14 +894,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage2_OK");
 			stagecountlabel.text = 2 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 0.3f * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -909,14 +909,14 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 30 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 50 * clearNum;
 			}
 			fireFlamedamage = 2 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 4 * clearNum;
@@ -935,13 +935,13 @@ public class PlayerControl : MonoBehaviour
 			JumpButtonobj.SetActive(true);
 			JumpButtonobj.GetComponent<Animation>().Play();
 			stagecountlabel.text = 3 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 				civilianenemy.enemydamage = 0.6f * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -949,7 +949,7 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 30 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
@@ -957,13 +957,13 @@ public class PlayerControl : MonoBehaviour
 			}
 
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 1.5f*clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -971,7 +971,7 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 150 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
@@ -979,13 +979,13 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 5 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 5 * clearNum;
 			}
 
-			Wepon[] newWepon = FindObjectsOfType<Wepon>() as Wepon[];
+			Wepon[] newWepon = FindObjectsOfType<Wepon>();
 			foreach (Wepon wc in newWepon)
 			{
 				wc.firespeed = 10 * clearNum;
@@ -1004,13 +1004,13 @@ public class PlayerControl : MonoBehaviour
 			JumpButtonobj.SetActive(false);
 			JumpButtonobj.GetComponent<Animation>().Play();
 			stagecountlabel.text = 4 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 				civilianenemy.enemydamage = 0.8f * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1018,19 +1018,19 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 45 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 80 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 3 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1038,7 +1038,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 250 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e1d in newe2Die)
 			{
 
@@ -1047,7 +1047,7 @@ public class PlayerControl : MonoBehaviour
 
 			fireFlamedamage = 8 * clearNum;
 
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -1061,14 +1061,14 @@ public class PlayerControl : MonoBehaviour
 			Debug.Log ("Stage5_OK");
 			stagecountlabel.text = 5 + "";
 			Stage5KeyDoor.SetActive(true);
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 2 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1076,20 +1076,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 110 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 100 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 2 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1097,7 +1097,7 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 320 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
@@ -1106,7 +1106,7 @@ public class PlayerControl : MonoBehaviour
 
 
 
-			middlebosshealth[] newMiddle5 = FindObjectsOfType<middlebosshealth>() as middlebosshealth[];
+			middlebosshealth[] newMiddle5 = FindObjectsOfType<middlebosshealth>();
 			foreach (middlebosshealth mf in newMiddle5)
 			{
 
@@ -1122,7 +1122,7 @@ public class PlayerControl : MonoBehaviour
 			fireFlamedamage = 10 * clearNum;
 
 
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 6 * clearNum;
@@ -1136,14 +1136,14 @@ public class PlayerControl : MonoBehaviour
 
 			stagecountlabel.text = 6 + "";
 			Stage5KeyDoor.SetActive(false);
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage =3 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1151,20 +1151,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 130 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 150 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 5 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1172,19 +1172,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 340 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 350 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 5 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1192,7 +1192,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 270 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
@@ -1203,7 +1203,7 @@ public class PlayerControl : MonoBehaviour
 			fireFlamedamage = 10 * clearNum;
 
 
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 6 * clearNum;
@@ -1214,14 +1214,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage7_OK");
 			stagecountlabel.text = 7 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 6 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1229,20 +1229,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 150 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 200 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 10 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1250,19 +1250,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 360 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 400 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 10 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1270,7 +1270,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 280 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
@@ -1278,7 +1278,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 20 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 7 * clearNum;
@@ -1292,14 +1292,14 @@ public class PlayerControl : MonoBehaviour
 			JumpButtonobj.SetActive(true);
 			JumpButtonobj.GetComponent<Animation>().Play();
 			stagecountlabel.text = 8 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 8 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1307,20 +1307,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 170 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 250 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 15 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1328,19 +1328,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 380 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 450 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 15 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1348,7 +1348,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 290 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
@@ -1357,13 +1357,13 @@ public class PlayerControl : MonoBehaviour
 
 			wepondamage = 20 * clearNum;
 			fireFlamedamage = 25 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 8 * clearNum;
 			}
 
-			FireBullet[] newfireBullet = FindObjectsOfType<FireBullet>() as FireBullet[];
+			FireBullet[] newfireBullet = FindObjectsOfType<FireBullet>();
 			foreach (FireBullet firebu in newfireBullet)
 			{
 				firebu.firespeed = 15 * clearNum;
@@ -1380,14 +1380,14 @@ public class PlayerControl : MonoBehaviour
 			JumpButtonobj.SetActive(false);
 			JumpButtonobj.GetComponent<Animation>().Play();
 			stagecountlabel.text = 9 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 11 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1395,20 +1395,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 190 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 300 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 20 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1416,19 +1416,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 400 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 500 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 20 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1436,7 +1436,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 300 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
@@ -1445,7 +1445,7 @@ public class PlayerControl : MonoBehaviour
 
 
 			fireFlamedamage = 40 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 8 * clearNum;
@@ -1458,14 +1458,14 @@ public class PlayerControl : MonoBehaviour
 			Debug.Log ("Stage10_OK");
 			stagecountlabel.text = 10 + "";
 			stage10princess.SetActive(true);
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 13 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1473,20 +1473,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 210 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 350 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 25 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1494,19 +1494,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 420 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 550 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 25 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1514,7 +1514,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 310 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
@@ -1522,7 +1522,7 @@ public class PlayerControl : MonoBehaviour
 			}
 			col.gameObject.GetComponent<BoxCollider>().enabled = false;
 			fireFlamedamage = 40 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 8 * clearNum;
@@ -1550,14 +1550,14 @@ public class PlayerControl : MonoBehaviour
 			SuperButtonobj.SetActive(true);
 			JumpButtonobj.GetComponent<Animation>().Play();
 			Maincamera.GetComponent<Camera>().orthographicSize = 20f;
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 16 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1565,20 +1565,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 230 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 400 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 30 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1586,19 +1586,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 440 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 600 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 30 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1606,20 +1606,20 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 320 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
 				e2d.enemyExp = 600 * clearNum;
 			}
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 50 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -1627,7 +1627,7 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 440 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
@@ -1635,7 +1635,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 60 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -1646,14 +1646,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage12_OK");
 			stagecountlabel.text = 12 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 17 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1661,20 +1661,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 250 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 450 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 35 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1682,19 +1682,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 460 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 650 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 35 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1702,7 +1702,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 330 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
@@ -1711,7 +1711,7 @@ public class PlayerControl : MonoBehaviour
 			fireFlamedamage = 60 * clearNum;
 			col.gameObject.GetComponent<BoxCollider>().enabled = false;
 
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -1721,14 +1721,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage13_OK");
 			stagecountlabel.text = 13 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 21 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1736,20 +1736,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 270 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 500 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 40 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1757,19 +1757,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 480 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 700 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 40 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1777,20 +1777,20 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 340 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
 				e2d.enemyExp = 700 * clearNum;
 			}
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 60 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -1798,7 +1798,7 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 480 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
@@ -1806,7 +1806,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 65 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -1817,14 +1817,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage14_OK");
 			stagecountlabel.text = 14 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 23 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1832,20 +1832,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 290 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 550 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 45 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1853,19 +1853,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 500 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 750 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 45 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1873,20 +1873,20 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 350 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
 				e2d.enemyExp = 750 * clearNum;
 			}
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 70 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -1894,7 +1894,7 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 500 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
@@ -1902,7 +1902,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 70 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -1918,14 +1918,14 @@ public class PlayerControl : MonoBehaviour
 			Maincamera.GetComponent<Camera>().orthographicSize = 20f;
 			JumpButtonobj.SetActive(true);
 			JumpButtonobj.GetComponent<Animation>().Play();
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 25 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -1933,20 +1933,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 310 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 600 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 50 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -1954,19 +1954,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 520 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 800 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 50 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -1974,7 +1974,7 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 360 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
@@ -1983,7 +1983,7 @@ public class PlayerControl : MonoBehaviour
 
 			// Stage 15 overwrites every middlebosshealth found with the higher stage-15 values
 			// (40, 3500, 5000 per clear).
-			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>() as middlebosshealth[];
+			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>();
 			foreach (middlebosshealth mbh in newMiddlee15)
 			{
 
@@ -1995,13 +1995,13 @@ public class PlayerControl : MonoBehaviour
 			wepondamage = 50 * clearNum;
 
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 70 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -2009,7 +2009,7 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 520 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
@@ -2017,7 +2017,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 				fireFlamedamage = 50 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -2028,14 +2028,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage16_OK");
 			stagecountlabel.text = 16 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 26 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -2043,20 +2043,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 330 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 650 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 52 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -2064,19 +2064,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 540 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 850 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 52 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -2084,20 +2084,20 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 370 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
 				e2d.enemyExp = 850 * clearNum;
 			}
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 80 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -2105,7 +2105,7 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 540 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
@@ -2113,7 +2113,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 80 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -2124,14 +2124,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage17_OK");
 			stagecountlabel.text = 17 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 31 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -2139,20 +2139,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 350 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 700 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 60 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -2160,19 +2160,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 560 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 900 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 60 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -2180,20 +2180,20 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 380 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
 				e2d.enemyExp = 900 * clearNum;
 			}
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 85 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -2201,20 +2201,20 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 560 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
 				e3d.enemyExp = 1200 * clearNum;
 			}
 			fireFlamedamage = 85 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
 
 			}
-			Wepon[] newWepon = FindObjectsOfType<Wepon>() as Wepon[];
+			Wepon[] newWepon = FindObjectsOfType<Wepon>();
 			foreach (Wepon wp in newWepon)
 			{
 				wp.firespeed = 35 * clearNum;
@@ -2226,14 +2226,14 @@ public class PlayerControl : MonoBehaviour
 		{
 			Debug.Log ("Stage18_OK");
 			stagecountlabel.text = 18 + "";
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 30 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -2241,20 +2241,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 370 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 750 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 65 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -2262,19 +2262,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 580 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 950 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 65 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -2282,20 +2282,20 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 390 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
 				e2d.enemyExp = 950 * clearNum;
 			}
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 90 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -2303,7 +2303,7 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 580 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
@@ -2311,7 +2311,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 90 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 
@@ -2326,14 +2326,14 @@ public class PlayerControl : MonoBehaviour
 			Maincamera.GetComponent<Camera>().orthographicSize = 20f;
 			JumpButtonobj.SetActive(true);
 			JumpButtonobj.GetComponent<Animation>().Play();
-			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>() as NewEnemy[];
+			NewEnemy[] newcivilianenemy = FindObjectsOfType<NewEnemy>();
 			foreach (NewEnemy civilianenemy in newcivilianenemy)
 			{
 
 				civilianenemy.enemydamage = 35 * clearNum;
 			}
 
-			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>() as CivilianHealth[];
+			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
 			foreach (CivilianHealth civilianeaith in newcivilianhealth)
 			{
 
@@ -2341,20 +2341,20 @@ public class PlayerControl : MonoBehaviour
 				civilianeaith.maxenemyhealth = 390 * clearNum;
 			}
 
-			cividie[] newcividie = FindObjectsOfType<cividie>() as cividie[];
+			cividie[] newcividie = FindObjectsOfType<cividie>();
 			foreach (cividie civi in newcividie)
 			{
 
 				civi.enemyExp = 800 * clearNum;
 			}
 
-			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>() as E1Enemy[];
+			E1Enemy[] newE1Enemy = FindObjectsOfType<E1Enemy>();
 			foreach (E1Enemy e1ect in newE1Enemy)
 			{
 				e1ect.enemydamage = 70 * clearNum;
 			}
 
-			E1health[] newe1Health = FindObjectsOfType<E1health>() as E1health[];
+			E1health[] newe1Health = FindObjectsOfType<E1health>();
 			foreach (E1health e1h in newe1Health)
 			{
 
@@ -2362,19 +2362,19 @@ public class PlayerControl : MonoBehaviour
 				e1h.maxenemyhealth = 600 * clearNum;
 			}
 
-			E1Die[] newe1Die = FindObjectsOfType<E1Die>() as E1Die[];
+			E1Die[] newe1Die = FindObjectsOfType<E1Die>();
 			foreach (E1Die e1d in newe1Die)
 			{
 
 				e1d.enemyExp = 1000 * clearNum;
 			}
-			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>() as E2Enemy[];
+			E2Enemy[] newE2Enemy = FindObjectsOfType<E2Enemy>();
 			foreach (E2Enemy e2ect in newE2Enemy)
 			{
 				e2ect.enemydamage = 70 * clearNum;
 			}
 
-			E2health[] newe2Health = FindObjectsOfType<E2health>() as E2health[];
+			E2health[] newe2Health = FindObjectsOfType<E2health>();
 			foreach (E2health e2h in newe2Health)
 			{
 
@@ -2382,20 +2382,20 @@ public class PlayerControl : MonoBehaviour
 				e2h.maxenemyhealth = 400 * clearNum;
 			}
 
-			E2Die[] newe2Die = FindObjectsOfType<E2Die>() as E2Die[];
+			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
 			foreach (E2Die e2d in newe2Die)
 			{
 
 				e2d.enemyExp = 1000 * clearNum;
 			}
 
-			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>() as E3Enemy[];
+			E3Enemy[] newE3Enemy = FindObjectsOfType<E3Enemy>();
 			foreach (E3Enemy e3ect in newE3Enemy)
 			{
 				e3ect.enemydamage = 80 * clearNum;
 			}
 
-			E3health[] newe3Health = FindObjectsOfType<E3health>() as E3health[];
+			E3health[] newe3Health = FindObjectsOfType<E3health>();
 			foreach (E3health e3h in newe3Health)
 			{
 
@@ -2403,7 +2403,7 @@ public class PlayerControl : MonoBehaviour
 				e3h.maxenemyhealth = 600 * clearNum;
 			}
 
-			E3Die[] newe3Die = FindObjectsOfType<E3Die>() as E3Die[];
+			E3Die[] newe3Die = FindObjectsOfType<E3Die>();
 			foreach (E3Die e3d in newe3Die)
 			{
 
@@ -2411,7 +2411,7 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			fireFlamedamage = 90 * clearNum;
-			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>() as FireEnemy[];
+			FireEnemy[] newfire = FindObjectsOfType<FireEnemy>();
 			foreach (FireEnemy firect in newfire)
 			{
 				firect.movespeed = 9 * clearNum;
@@ -2432,7 +2432,7 @@ public class PlayerControl : MonoBehaviour
 			SuperButtonobj.SetActive(false);
 			Maincamera.GetComponent<Camera>().orthographicSize = 20f;
 			JumpButtonobj.GetComponent<Animation>().Play();
-			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>() as middlebosshealth[];
+			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>();
 			foreach (middlebosshealth mbh in newMiddlee15)
 			{
 
@@ -2444,7 +2444,7 @@ public class PlayerControl : MonoBehaviour
 			wepondamage = 50 * clearNum;
 			fireFlamedamage = 50 * clearNum;
 
-			BossHealth[] newBossHealth = FindObjectsOfType<BossHealth>() as BossHealth[];
+			BossHealth[] newBossHealth = FindObjectsOfType<BossHealth>();
 			foreach (BossHealth bh in newBossHealth)
 			{
 				// Boss damage stays at 70 and is not scaled. Only boss health and exp grow with
@@ -2469,7 +2469,7 @@ public class PlayerControl : MonoBehaviour
 			SuperButtonobj.SetActive(false);
 			Maincamera.GetComponent<Camera>().orthographicSize = 20f;
 			JumpButtonobj.GetComponent<Animation>().Play();
-			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>() as middlebosshealth[];
+			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>();
 			foreach (middlebosshealth mbh in newMiddlee15)
 			{
 
@@ -2482,7 +2482,7 @@ public class PlayerControl : MonoBehaviour
 
 			fireFlamedamage = 90 * clearNum;
 
-			BossHealth[] newBossHealth = FindObjectsOfType<BossHealth>() as BossHealth[];
+			BossHealth[] newBossHealth = FindObjectsOfType<BossHealth>();
 			foreach (BossHealth bh in newBossHealth)
 			{
 				bh.damageAmount = 70f;

@@ -23,7 +23,7 @@ public class Remover : MonoBehaviour
             // disappears.
             AudioSource.PlayClipAtPoint(deathClip, transform.position);
             heroDie = true;
-            ((MonoBehaviour)  GameObject.FindGameObjectWithTag ("MainCamera").GetComponent <CameraFollow> ()).enabled = false;
+            GameObject.FindGameObjectWithTag ("MainCamera").GetComponent <CameraFollow> ().enabled = false;
             GameObject.Find("Hero").GetComponent<PlayerControl>().alive = false;
             // The hero is deactivated rather than destroyed, so the Find by name just above runs
             // while it is still active.
