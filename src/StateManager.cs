@@ -2679,33 +2679,31 @@ public class StateManager//싱글턴!!!
     public int lastgold()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        // Convert.ToInt32 accepts whatever type the record field has and turns it into the int
-        // kept here.
-        StateManager.gold = System.Convert.ToInt32(record.gold);
+        StateManager.gold = record.gold;
         return StateManager.gold;
     }
     public int laststorylevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.storylevel = System.Convert.ToInt32(record.storylevel);
+        StateManager.storylevel = record.storylevel;
         return StateManager.storylevel;
     }
     public int lastclearNumlevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.clearNum = System.Convert.ToInt32(record.clearNum);
+        StateManager.clearNum = record.clearNum;
         return StateManager.clearNum;
     }
     public int lastpotionCount()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.nowpotion = System.Convert.ToInt32(record.potionlevel);
+        StateManager.nowpotion = record.potionlevel;
         return StateManager.nowpotion;
     }
     public int lastmanaCount()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.nowmana = System.Convert.ToInt32(record.staminalevel);
+        StateManager.nowmana = record.staminalevel;
         return StateManager.nowmana;
     }
     /// <summary>
@@ -2738,43 +2736,39 @@ public class StateManager//싱글턴!!!
     public int lastspeedlevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.speedlevel = System.Convert.ToInt32(record.speedlevel);
+        StateManager.speedlevel = record.speedlevel;
         return StateManager.speedlevel;
     }
     public int lastjumplevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.jumplevel = System.Convert.ToInt32(record.jumplevel);
+        StateManager.jumplevel = record.jumplevel;
         return StateManager.jumplevel;
     }
     public int lastarmorlevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.armorlevel = System.Convert.ToInt32(record.armorlevel);
+        StateManager.armorlevel = record.armorlevel;
         return StateManager.armorlevel;
     }
     public int lastsuperlevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.superlevel = System.Convert.ToInt32(record.superlevel);
+        StateManager.superlevel = record.superlevel;
         return StateManager.superlevel;
     }
     public int lastattacklevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.attacklevel = System.Convert.ToInt32(record.attacklevel);
+        StateManager.attacklevel = record.attacklevel;
         return StateManager.attacklevel;
     }
     public int lastmagiclevel()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
-        StateManager.magiclevel = System.Convert.ToInt32(record.magiclevel);
+        StateManager.magiclevel = record.magiclevel;
         return StateManager.magiclevel;
     }
-    /// <summary>
-    /// lv, health and exp are assigned from the record without conversion, so their record fields
-    /// already have matching types.
-    /// </summary>
     public int lastLv()
     {
         GameDataDTO.heroDto record = GameDataDAO.Instance.Selectheroinfo();
