@@ -14,7 +14,7 @@ public class GameDataManager : MonoBehaviour
 	//경험치 UI & 수학
 	public UISlider expUI;
 	//레벨 UI & 수학
-	public static int aa = 1;
+	public static int levelstep = 1;
 	public UILabel lvUI;
 	//체력
 	public UISlider hpUI;
@@ -51,7 +51,7 @@ public class GameDataManager : MonoBehaviour
 		EXP = StateManager.Instance.totalEXP (LV);
 		lastEXP = EXP;
 		
-		bEXP = StateManager.Instance.totalEXP (LV - aa);
+		bEXP = StateManager.Instance.totalEXP (LV - levelstep);
 		lastbEXP = bEXP;
 		Debug.Log("LV_EXP:"+EXP);
 		Debug.Log("bLV:"+bEXP);
@@ -96,7 +96,7 @@ public class GameDataManager : MonoBehaviour
 	
 		EXP = StateManager.Instance.totalEXP (LV);
 		
-		bEXP = StateManager.Instance.totalEXP (LV - aa);
+		bEXP = StateManager.Instance.totalEXP (LV - levelstep);
 
 		goldUI.text = gold + "";
 

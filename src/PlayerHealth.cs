@@ -109,14 +109,14 @@ public class PlayerHealth : MonoBehaviour
 		
 		potionCount = StateManager.Instance.lastpotionCount();
 		
-		int b = StateManager.Instance.attacklevelmethod ();
-		heroattack = StateManager.Instance.newattack (b);
+		int attacklevel = StateManager.Instance.attacklevelmethod ();
+		heroattack = StateManager.Instance.newattack (attacklevel);
 		
-		int c = StateManager.Instance.magiclevelmethod ();
-		heroMagicattack = StateManager.Instance.newmagic (c);
+		int magiclevel = StateManager.Instance.magiclevelmethod ();
+		heroMagicattack = StateManager.Instance.newmagic (magiclevel);
 		
-		int d = StateManager.Instance.armorlevelmethod ();
-		heroarmor = StateManager.Instance.newarmor (d);
+		int armorlevel = StateManager.Instance.armorlevelmethod ();
+		heroarmor = StateManager.Instance.newarmor (armorlevel);
 		
 		life = GameObject.Find("Life").GetComponent<Life>();
 		playercontrol = GameObject.Find("Hero").GetComponent<PlayerControl>();
