@@ -95,20 +95,20 @@ public class StateManager//싱글턴!!!
     private static int needmagicgold = 100;
 
     /// <summary>
-    /// a is the maximum number of potions the hero may hold. A purchase needs enough gold and room
+    /// maxpotion is the most potions the hero may hold. A purchase needs enough gold and room
     /// below that maximum. If both are missing, the maximum-reached pop-up wins, because that case
     /// falls through to the last branch.
     /// </summary>
-    public void HeroBuyPotionButton(int a)
+    public void HeroBuyPotionButton(int maxpotion)
     {
         // The price is a flat 100 gold from needpotiongold. Gold is deducted before the count
         // grows, and both steps happen together or not at all.
-        if (StateManager.gold >= needpotiongold && StateManager.nowpotion < a)
+        if (StateManager.gold >= needpotiongold && StateManager.nowpotion < maxpotion)
         {
             StateManager.gold -= needpotiongold;
             StateManager.nowpotion++;
         }
-        else if (StateManager.gold < needpotiongold && StateManager.nowpotion < a)
+        else if (StateManager.gold < needpotiongold && StateManager.nowpotion < maxpotion)
         {
             // Looks up the scene object by the exact name "MainManager" on every call. A scene
             // without it, or without a MainManager component on it, fails at this line.
@@ -121,16 +121,16 @@ public class StateManager//싱글턴!!!
     }
     /// <summary>
     /// Mana is bought at the potion price, needpotiongold, and checked against the same kind of cap
-    /// a. It shows the same pop-ups as potions.
+    /// maxmana. It shows the same pop-ups as potions.
     /// </summary>
-    public void HeroBuyManaButton(int a)
+    public void HeroBuyManaButton(int maxmana)
     {
-        if (StateManager.gold >= needpotiongold && StateManager.nowmana < a)
+        if (StateManager.gold >= needpotiongold && StateManager.nowmana < maxmana)
         {
             StateManager.gold -= needpotiongold;
             StateManager.nowmana++;
         }
-        else if (StateManager.gold < needpotiongold && StateManager.nowmana < a)
+        else if (StateManager.gold < needpotiongold && StateManager.nowmana < maxmana)
         {
             GameObject.Find("MainManager").GetComponent<MainManager>().OpenNoGoldPopUpmessageUI();
         }
@@ -141,204 +141,204 @@ public class StateManager//싱글턴!!!
     }
 
     /// <summary>
-    /// a is the hero's current speed level. The cost of the next level is a * 100, so level 1 costs
-    /// 100 and level 49 costs 4900. A level outside 1..49 keeps whatever cost was set last.
+    /// level is the hero's current speed level. The cost of the next level is level * 100, so level
+    /// 1 costs 100 and level 49 costs 4900. A level outside 1..49 keeps whatever cost was set last.
     /// </summary>
-    public void HeroSpeedUpgradeButton(int a)
+    public void HeroSpeedUpgradeButton(int level)
     {
-        if (a == 1)
+        if (level == 1)
         {
             needspeedgold = 100;
         }
-        if (a == 2)
+        if (level == 2)
         {
             needspeedgold = 200;
         }
-        if (a == 3)
+        if (level == 3)
         {
             needspeedgold = 300;
         }
-        if (a == 4)
+        if (level == 4)
         {
             needspeedgold = 400;
         }
-        if (a == 5)
+        if (level == 5)
         {
             needspeedgold = 500;
         }
-        if (a == 6)
+        if (level == 6)
         {
             needspeedgold = 600;
         }
-        if (a == 7)
+        if (level == 7)
         {
             needspeedgold = 700;
         }
-        if (a == 8)
+        if (level == 8)
         {
             needspeedgold = 800;
         }
-        if (a == 9)
+        if (level == 9)
         {
             needspeedgold = 900;
         }
-        if (a == 10)
+        if (level == 10)
         {
             needspeedgold = 1000;
         }
-        if (a == 11)
+        if (level == 11)
         {
             needspeedgold = 1100;
         }
-        if (a == 12)
+        if (level == 12)
         {
             needspeedgold = 1200;
         }
-        if (a == 13)
+        if (level == 13)
         {
             needspeedgold = 1300;
         }
-        if (a == 14)
+        if (level == 14)
         {
             needspeedgold = 1400;
         }
-        if (a == 15)
+        if (level == 15)
         {
             needspeedgold = 1500;
         }
-        if (a == 16)
+        if (level == 16)
         {
             needspeedgold = 1600;
         }
-        if (a == 17)
+        if (level == 17)
         {
             needspeedgold = 1700;
         }
-        if (a == 18)
+        if (level == 18)
         {
             needspeedgold = 1800;
         }
-        if (a == 19)
+        if (level == 19)
         {
             needspeedgold = 1900;
         }
-        if (a == 20)
+        if (level == 20)
         {
             needspeedgold = 2000;
         }
-        if (a == 21)
+        if (level == 21)
         {
             needspeedgold = 2100;
         }
-        if (a == 22)
+        if (level == 22)
         {
             needspeedgold = 2200;
         }
-        if (a == 23)
+        if (level == 23)
         {
             needspeedgold = 2300;
         }
-        if (a == 24)
+        if (level == 24)
         {
             needspeedgold = 2400;
         }
-        if (a == 25)
+        if (level == 25)
         {
             needspeedgold = 2500;
         }
-        if (a == 26)
+        if (level == 26)
         {
             needspeedgold = 2600;
         }
-        if (a == 27)
+        if (level == 27)
         {
             needspeedgold = 2700;
         }
-        if (a == 28)
+        if (level == 28)
         {
             needspeedgold = 2800;
         }
-        if (a == 29)
+        if (level == 29)
         {
             needspeedgold = 2900;
         }
-        if (a == 30)
+        if (level == 30)
         {
             needspeedgold = 3000;
         }
-        if (a == 31)
+        if (level == 31)
         {
             needspeedgold = 3100;
         }
-        if (a == 32)
+        if (level == 32)
         {
             needspeedgold = 3200;
         }
-        if (a == 33)
+        if (level == 33)
         {
             needspeedgold = 3300;
         }
-        if (a == 34)
+        if (level == 34)
         {
             needspeedgold = 3400;
         }
-        if (a == 35)
+        if (level == 35)
         {
             needspeedgold = 3500;
         }
-        if (a == 36)
+        if (level == 36)
         {
             needspeedgold = 3600;
         }
-        if (a == 37)
+        if (level == 37)
         {
             needspeedgold = 3700;
         }
-        if (a == 38)
+        if (level == 38)
         {
             needspeedgold = 3800;
         }
-        if (a == 39)
+        if (level == 39)
         {
             needspeedgold = 3900;
         }
-        if (a == 40)
+        if (level == 40)
         {
             needspeedgold = 4000;
         }
-        if (a == 41)
+        if (level == 41)
         {
             needspeedgold = 4100;
         }
-        if (a == 42)
+        if (level == 42)
         {
             needspeedgold = 4200;
         }
-        if (a == 43)
+        if (level == 43)
         {
             needspeedgold = 4300;
         }
-        if (a == 44)
+        if (level == 44)
         {
             needspeedgold = 4400;
         }
-        if (a == 45)
+        if (level == 45)
         {
             needspeedgold = 4500;
         }
-        if (a == 46)
+        if (level == 46)
         {
             needspeedgold = 4600;
         }
-        if (a == 47)
+        if (level == 47)
         {
             needspeedgold = 4700;
         }
-        if (a == 48)
+        if (level == 48)
         {
             needspeedgold = 4800;
         }
-        if (a == 49)
+        if (level == 49)
         {
             needspeedgold = 4900;
         }
@@ -347,7 +347,7 @@ public class StateManager//싱글턴!!!
         if (StateManager.gold >= needspeedgold && StateManager.speedlevel < 50)
         {
             // Gold is taken at the cost just chosen, then the stored level rises by one. The
-            // caller's a is not updated, so it must be read again before the next press.
+            // caller's level is not updated, so it must be read again before the next press.
             StateManager.gold -= needspeedgold;
             StateManager.speedlevel++;
         }
@@ -358,204 +358,204 @@ public class StateManager//싱글턴!!!
     }
 
     /// <summary>
-    /// Same pricing as speed: the next jump level costs a * 100 for a in 1..49, and any other a
-    /// keeps the previous cost.
+    /// Same pricing as speed: the next jump level costs level * 100 for level in 1..49, and any
+    /// other level keeps the previous cost.
     /// </summary>
-    public void HeroJumpUpgradeButton(int a)
+    public void HeroJumpUpgradeButton(int level)
     {
-        if (a == 1)
+        if (level == 1)
         {
             needjumpgold = 100;
         }
-        if (a == 2)
+        if (level == 2)
         {
             needjumpgold = 200;
         }
-        if (a == 3)
+        if (level == 3)
         {
             needjumpgold = 300;
         }
-        if (a == 4)
+        if (level == 4)
         {
             needjumpgold = 400;
         }
-        if (a == 5)
+        if (level == 5)
         {
             needjumpgold = 500;
         }
-        if (a == 6)
+        if (level == 6)
         {
             needjumpgold = 600;
         }
-        if (a == 7)
+        if (level == 7)
         {
             needjumpgold = 700;
         }
-        if (a == 8)
+        if (level == 8)
         {
             needjumpgold = 800;
         }
-        if (a == 9)
+        if (level == 9)
         {
             needjumpgold = 900;
         }
-        if (a == 10)
+        if (level == 10)
         {
             needjumpgold = 1000;
         }
-        if (a == 11)
+        if (level == 11)
         {
             needjumpgold = 1100;
         }
-        if (a == 12)
+        if (level == 12)
         {
             needjumpgold = 1200;
         }
-        if (a == 13)
+        if (level == 13)
         {
             needjumpgold = 1300;
         }
-        if (a == 14)
+        if (level == 14)
         {
             needjumpgold = 1400;
         }
-        if (a == 15)
+        if (level == 15)
         {
             needjumpgold = 1500;
         }
-        if (a == 16)
+        if (level == 16)
         {
             needjumpgold = 1600;
         }
-        if (a == 17)
+        if (level == 17)
         {
             needjumpgold = 1700;
         }
-        if (a == 18)
+        if (level == 18)
         {
             needjumpgold = 1800;
         }
-        if (a == 19)
+        if (level == 19)
         {
             needjumpgold = 1900;
         }
-        if (a == 20)
+        if (level == 20)
         {
             needjumpgold = 2000;
         }
-        if (a == 21)
+        if (level == 21)
         {
             needjumpgold = 2100;
         }
-        if (a == 22)
+        if (level == 22)
         {
             needjumpgold = 2200;
         }
-        if (a == 23)
+        if (level == 23)
         {
             needjumpgold = 2300;
         }
-        if (a == 24)
+        if (level == 24)
         {
             needjumpgold = 2400;
         }
-        if (a == 25)
+        if (level == 25)
         {
             needjumpgold = 2500;
         }
-        if (a == 26)
+        if (level == 26)
         {
             needjumpgold = 2600;
         }
-        if (a == 27)
+        if (level == 27)
         {
             needjumpgold = 2700;
         }
-        if (a == 28)
+        if (level == 28)
         {
             needjumpgold = 2800;
         }
-        if (a == 29)
+        if (level == 29)
         {
             needjumpgold = 2900;
         }
-        if (a == 30)
+        if (level == 30)
         {
             needjumpgold = 3000;
         }
-        if (a == 31)
+        if (level == 31)
         {
             needjumpgold = 3100;
         }
-        if (a == 32)
+        if (level == 32)
         {
             needjumpgold = 3200;
         }
-        if (a == 33)
+        if (level == 33)
         {
             needjumpgold = 3300;
         }
-        if (a == 34)
+        if (level == 34)
         {
             needjumpgold = 3400;
         }
-        if (a == 35)
+        if (level == 35)
         {
             needjumpgold = 3500;
         }
-        if (a == 36)
+        if (level == 36)
         {
             needjumpgold = 3600;
         }
-        if (a == 37)
+        if (level == 37)
         {
             needjumpgold = 3700;
         }
-        if (a == 38)
+        if (level == 38)
         {
             needjumpgold = 3800;
         }
-        if (a == 39)
+        if (level == 39)
         {
             needjumpgold = 3900;
         }
-        if (a == 40)
+        if (level == 40)
         {
             needjumpgold = 4000;
         }
-        if (a == 41)
+        if (level == 41)
         {
             needjumpgold = 4100;
         }
-        if (a == 42)
+        if (level == 42)
         {
             needjumpgold = 4200;
         }
-        if (a == 43)
+        if (level == 43)
         {
             needjumpgold = 4300;
         }
-        if (a == 44)
+        if (level == 44)
         {
             needjumpgold = 4400;
         }
-        if (a == 45)
+        if (level == 45)
         {
             needjumpgold = 4500;
         }
-        if (a == 46)
+        if (level == 46)
         {
             needjumpgold = 4600;
         }
-        if (a == 47)
+        if (level == 47)
         {
             needjumpgold = 4700;
         }
-        if (a == 48)
+        if (level == 48)
         {
             needjumpgold = 4800;
         }
-        if (a == 49)
+        if (level == 49)
         {
             needjumpgold = 4900;
         }
@@ -573,404 +573,404 @@ public class StateManager//싱글턴!!!
     }
 
     /// <summary>
-    /// Armor cost is a * 100 for a in 1..99. For example, level 75 costs 7500. Any other a reuses
-    /// the last cost.
+    /// Armor cost is level * 100 for level in 1..99. For example, level 75 costs 7500. Any other
+    /// level reuses the last cost.
     /// </summary>
-    public void HeroArmorUpgradeButton(int a)
+    public void HeroArmorUpgradeButton(int level)
     {
-        if (a == 1)
+        if (level == 1)
         {
             needarmorgold = 100;
         }
-        if (a == 2)
+        if (level == 2)
         {
             needarmorgold = 200;
         }
-        if (a == 3)
+        if (level == 3)
         {
             needarmorgold = 300;
         }
-        if (a == 4)
+        if (level == 4)
         {
             needarmorgold = 400;
         }
-        if (a == 5)
+        if (level == 5)
         {
             needarmorgold = 500;
         }
-        if (a == 6)
+        if (level == 6)
         {
             needarmorgold = 600;
         }
-        if (a == 7)
+        if (level == 7)
         {
             needarmorgold = 700;
         }
-        if (a == 8)
+        if (level == 8)
         {
             needarmorgold = 800;
         }
-        if (a == 9)
+        if (level == 9)
         {
             needarmorgold = 900;
         }
-        if (a == 10)
+        if (level == 10)
         {
             needarmorgold = 1000;
         }
-        if (a == 11)
+        if (level == 11)
         {
             needarmorgold = 1100;
         }
-        if (a == 12)
+        if (level == 12)
         {
             needarmorgold = 1200;
         }
-        if (a == 13)
+        if (level == 13)
         {
             needarmorgold = 1300;
         }
-        if (a == 14)
+        if (level == 14)
         {
             needarmorgold = 1400;
         }
-        if (a == 15)
+        if (level == 15)
         {
             needarmorgold = 1500;
         }
-        if (a == 16)
+        if (level == 16)
         {
             needarmorgold = 1600;
         }
-        if (a == 17)
+        if (level == 17)
         {
             needarmorgold = 1700;
         }
-        if (a == 18)
+        if (level == 18)
         {
             needarmorgold = 1800;
         }
-        if (a == 19)
+        if (level == 19)
         {
             needarmorgold = 1900;
         }
-        if (a == 20)
+        if (level == 20)
         {
             needarmorgold = 2000;
         }
-        if (a == 21)
+        if (level == 21)
         {
             needarmorgold = 2100;
         }
-        if (a == 22)
+        if (level == 22)
         {
             needarmorgold = 2200;
         }
-        if (a == 23)
+        if (level == 23)
         {
             needarmorgold = 2300;
         }
-        if (a == 24)
+        if (level == 24)
         {
             needarmorgold = 2400;
         }
-        if (a == 25)
+        if (level == 25)
         {
             needarmorgold = 2500;
         }
-        if (a == 26)
+        if (level == 26)
         {
             needarmorgold = 2600;
         }
-        if (a == 27)
+        if (level == 27)
         {
             needarmorgold = 2700;
         }
-        if (a == 28)
+        if (level == 28)
         {
             needarmorgold = 2800;
         }
-        if (a == 29)
+        if (level == 29)
         {
             needarmorgold = 2900;
         }
-        if (a == 30)
+        if (level == 30)
         {
             needarmorgold = 3000;
         }
-        if (a == 31)
+        if (level == 31)
         {
             needarmorgold = 3100;
         }
-        if (a == 32)
+        if (level == 32)
         {
             needarmorgold = 3200;
         }
-        if (a == 33)
+        if (level == 33)
         {
             needarmorgold = 3300;
         }
-        if (a == 34)
+        if (level == 34)
         {
             needarmorgold = 3400;
         }
-        if (a == 35)
+        if (level == 35)
         {
             needarmorgold = 3500;
         }
-        if (a == 36)
+        if (level == 36)
         {
             needarmorgold = 3600;
         }
-        if (a == 37)
+        if (level == 37)
         {
             needarmorgold = 3700;
         }
-        if (a == 38)
+        if (level == 38)
         {
             needarmorgold = 3800;
         }
-        if (a == 39)
+        if (level == 39)
         {
             needarmorgold = 3900;
         }
-        if (a == 40)
+        if (level == 40)
         {
             needarmorgold = 4000;
         }
-        if (a == 41)
+        if (level == 41)
         {
             needarmorgold = 4100;
         }
-        if (a == 42)
+        if (level == 42)
         {
             needarmorgold = 4200;
         }
-        if (a == 43)
+        if (level == 43)
         {
             needarmorgold = 4300;
         }
-        if (a == 44)
+        if (level == 44)
         {
             needarmorgold = 4400;
         }
-        if (a == 45)
+        if (level == 45)
         {
             needarmorgold = 4500;
         }
-        if (a == 46)
+        if (level == 46)
         {
             needarmorgold = 4600;
         }
-        if (a == 47)
+        if (level == 47)
         {
             needarmorgold = 4700;
         }
-        if (a == 48)
+        if (level == 48)
         {
             needarmorgold = 4800;
         }
-        if (a == 49)
+        if (level == 49)
         {
             needarmorgold = 4900;
         }
-        if (a == 50)
+        if (level == 50)
         {
             needarmorgold = 5000;
         }
-        if (a == 51)
+        if (level == 51)
         {
             needarmorgold = 5100;
         }
-        if (a == 52)
+        if (level == 52)
         {
             needarmorgold = 5200;
         }
-        if (a == 53)
+        if (level == 53)
         {
             needarmorgold = 5300;
         }
-        if (a == 54)
+        if (level == 54)
         {
             needarmorgold = 5400;
         }
-        if (a == 55)
+        if (level == 55)
         {
             needarmorgold = 5500;
         }
-        if (a == 56)
+        if (level == 56)
         {
             needarmorgold = 5600;
         }
-        if (a == 57)
+        if (level == 57)
         {
             needarmorgold = 5700;
         }
-        if (a == 58)
+        if (level == 58)
         {
             needarmorgold = 5800;
         }
-        if (a == 59)
+        if (level == 59)
         {
             needarmorgold = 5900;
         }
-        if (a == 60)
+        if (level == 60)
         {
             needarmorgold = 6000;
         }
-        if (a == 61)
+        if (level == 61)
         {
             needarmorgold = 6100;
         }
-        if (a == 62)
+        if (level == 62)
         {
             needarmorgold = 6200;
         }
-        if (a == 63)
+        if (level == 63)
         {
             needarmorgold = 6300;
         }
-        if (a == 64)
+        if (level == 64)
         {
             needarmorgold = 6400;
         }
-        if (a == 65)
+        if (level == 65)
         {
             needarmorgold = 6500;
         }
-        if (a == 66)
+        if (level == 66)
         {
             needarmorgold = 6600;
         }
-        if (a == 67)
+        if (level == 67)
         {
             needarmorgold = 6700;
         }
-        if (a == 68)
+        if (level == 68)
         {
             needarmorgold = 6800;
         }
-        if (a == 69)
+        if (level == 69)
         {
             needarmorgold = 6900;
         }
-        if (a == 70)
+        if (level == 70)
         {
             needarmorgold = 7000;
         }
-        if (a == 71)
+        if (level == 71)
         {
             needarmorgold = 7100;
         }
-        if (a == 72)
+        if (level == 72)
         {
             needarmorgold = 7200;
         }
-        if (a == 73)
+        if (level == 73)
         {
             needarmorgold = 7300;
         }
-        if (a == 74)
+        if (level == 74)
         {
             needarmorgold = 7400;
         }
-        if (a == 75)
+        if (level == 75)
         {
             needarmorgold = 7500;
         }
-        if (a == 76)
+        if (level == 76)
         {
             needarmorgold = 7600;
         }
-        if (a == 77)
+        if (level == 77)
         {
             needarmorgold = 7700;
         }
-        if (a == 78)
+        if (level == 78)
         {
             needarmorgold = 7800;
         }
-        if (a == 79)
+        if (level == 79)
         {
             needarmorgold = 7900;
         }
-        if (a == 80)
+        if (level == 80)
         {
             needarmorgold = 8000;
         }
-        if (a == 81)
+        if (level == 81)
         {
             needarmorgold = 8100;
         }
-        if (a == 82)
+        if (level == 82)
         {
             needarmorgold = 8200;
         }
-        if (a == 83)
+        if (level == 83)
         {
             needarmorgold = 8300;
         }
-        if (a == 84)
+        if (level == 84)
         {
             needarmorgold = 8400;
         }
-        if (a == 85)
+        if (level == 85)
         {
             needarmorgold = 8500;
         }
-        if (a == 86)
+        if (level == 86)
         {
             needarmorgold = 8600;
         }
-        if (a == 87)
+        if (level == 87)
         {
             needarmorgold = 8700;
         }
-        if (a == 88)
+        if (level == 88)
         {
             needarmorgold = 8800;
         }
-        if (a == 89)
+        if (level == 89)
         {
             needarmorgold = 8900;
         }
-        if (a == 90)
+        if (level == 90)
         {
             needarmorgold = 9000;
         }
-        if (a == 91)
+        if (level == 91)
         {
             needarmorgold = 9100;
         }
-        if (a == 92)
+        if (level == 92)
         {
             needarmorgold = 9200;
         }
-        if (a == 93)
+        if (level == 93)
         {
             needarmorgold = 9300;
         }
-        if (a == 94)
+        if (level == 94)
         {
             needarmorgold = 9400;
         }
-        if (a == 95)
+        if (level == 95)
         {
             needarmorgold = 9500;
         }
-        if (a == 96)
+        if (level == 96)
         {
             needarmorgold = 9600;
         }
-        if (a == 97)
+        if (level == 97)
         {
             needarmorgold = 9700;
         }
-        if (a == 98)
+        if (level == 98)
         {
             needarmorgold = 9800;
         }
-        if (a == 99)
+        if (level == 99)
         {
             needarmorgold = 9900;
         }
@@ -987,404 +987,404 @@ public class StateManager//싱글턴!!!
     }
 
     /// <summary>
-    /// Cost of the next special-power level is a * 100 for a in 1..99. It starts from 400 until the
-    /// first call sets it.
+    /// Cost of the next special-power level is level * 100 for level in 1..99. It starts from 400
+    /// until the first call sets it.
     /// </summary>
-    public void HeroSuperUpgradeButton(int a)
+    public void HeroSuperUpgradeButton(int level)
     {
-        if (a == 1)
+        if (level == 1)
         {
             needsupergold = 100;
         }
-        if (a == 2)
+        if (level == 2)
         {
             needsupergold = 200;
         }
-        if (a == 3)
+        if (level == 3)
         {
             needsupergold = 300;
         }
-        if (a == 4)
+        if (level == 4)
         {
             needsupergold = 400;
         }
-        if (a == 5)
+        if (level == 5)
         {
             needsupergold = 500;
         }
-        if (a == 6)
+        if (level == 6)
         {
             needsupergold = 600;
         }
-        if (a == 7)
+        if (level == 7)
         {
             needsupergold = 700;
         }
-        if (a == 8)
+        if (level == 8)
         {
             needsupergold = 800;
         }
-        if (a == 9)
+        if (level == 9)
         {
             needsupergold = 900;
         }
-        if (a == 10)
+        if (level == 10)
         {
             needsupergold = 1000;
         }
-        if (a == 11)
+        if (level == 11)
         {
             needsupergold = 1100;
         }
-        if (a == 12)
+        if (level == 12)
         {
             needsupergold = 1200;
         }
-        if (a == 13)
+        if (level == 13)
         {
             needsupergold = 1300;
         }
-        if (a == 14)
+        if (level == 14)
         {
             needsupergold = 1400;
         }
-        if (a == 15)
+        if (level == 15)
         {
             needsupergold = 1500;
         }
-        if (a == 16)
+        if (level == 16)
         {
             needsupergold = 1600;
         }
-        if (a == 17)
+        if (level == 17)
         {
             needsupergold = 1700;
         }
-        if (a == 18)
+        if (level == 18)
         {
             needsupergold = 1800;
         }
-        if (a == 19)
+        if (level == 19)
         {
             needsupergold = 1900;
         }
-        if (a == 20)
+        if (level == 20)
         {
             needsupergold = 2000;
         }
-        if (a == 21)
+        if (level == 21)
         {
             needsupergold = 2100;
         }
-        if (a == 22)
+        if (level == 22)
         {
             needsupergold = 2200;
         }
-        if (a == 23)
+        if (level == 23)
         {
             needsupergold = 2300;
         }
-        if (a == 24)
+        if (level == 24)
         {
             needsupergold = 2400;
         }
-        if (a == 25)
+        if (level == 25)
         {
             needsupergold = 2500;
         }
-        if (a == 26)
+        if (level == 26)
         {
             needsupergold = 2600;
         }
-        if (a == 27)
+        if (level == 27)
         {
             needsupergold = 2700;
         }
-        if (a == 28)
+        if (level == 28)
         {
             needsupergold = 2800;
         }
-        if (a == 29)
+        if (level == 29)
         {
             needsupergold = 2900;
         }
-        if (a == 30)
+        if (level == 30)
         {
             needsupergold = 3000;
         }
-        if (a == 31)
+        if (level == 31)
         {
             needsupergold = 3100;
         }
-        if (a == 32)
+        if (level == 32)
         {
             needsupergold = 3200;
         }
-        if (a == 33)
+        if (level == 33)
         {
             needsupergold = 3300;
         }
-        if (a == 34)
+        if (level == 34)
         {
             needsupergold = 3400;
         }
-        if (a == 35)
+        if (level == 35)
         {
             needsupergold = 3500;
         }
-        if (a == 36)
+        if (level == 36)
         {
             needsupergold = 3600;
         }
-        if (a == 37)
+        if (level == 37)
         {
             needsupergold = 3700;
         }
-        if (a == 38)
+        if (level == 38)
         {
             needsupergold = 3800;
         }
-        if (a == 39)
+        if (level == 39)
         {
             needsupergold = 3900;
         }
-        if (a == 40)
+        if (level == 40)
         {
             needsupergold = 4000;
         }
-        if (a == 41)
+        if (level == 41)
         {
             needsupergold = 4100;
         }
-        if (a == 42)
+        if (level == 42)
         {
             needsupergold = 4200;
         }
-        if (a == 43)
+        if (level == 43)
         {
             needsupergold = 4300;
         }
-        if (a == 44)
+        if (level == 44)
         {
             needsupergold = 4400;
         }
-        if (a == 45)
+        if (level == 45)
         {
             needsupergold = 4500;
         }
-        if (a == 46)
+        if (level == 46)
         {
             needsupergold = 4600;
         }
-        if (a == 47)
+        if (level == 47)
         {
             needsupergold = 4700;
         }
-        if (a == 48)
+        if (level == 48)
         {
             needsupergold = 4800;
         }
-        if (a == 49)
+        if (level == 49)
         {
             needsupergold = 4900;
         }
-        if (a == 50)
+        if (level == 50)
         {
             needsupergold = 5000;
         }
-        if (a == 51)
+        if (level == 51)
         {
             needsupergold = 5100;
         }
-        if (a == 52)
+        if (level == 52)
         {
             needsupergold = 5200;
         }
-        if (a == 53)
+        if (level == 53)
         {
             needsupergold = 5300;
         }
-        if (a == 54)
+        if (level == 54)
         {
             needsupergold = 5400;
         }
-        if (a == 55)
+        if (level == 55)
         {
             needsupergold = 5500;
         }
-        if (a == 56)
+        if (level == 56)
         {
             needsupergold = 5600;
         }
-        if (a == 57)
+        if (level == 57)
         {
             needsupergold = 5700;
         }
-        if (a == 58)
+        if (level == 58)
         {
             needsupergold = 5800;
         }
-        if (a == 59)
+        if (level == 59)
         {
             needsupergold = 5900;
         }
-        if (a == 60)
+        if (level == 60)
         {
             needsupergold = 6000;
         }
-        if (a == 61)
+        if (level == 61)
         {
             needsupergold = 6100;
         }
-        if (a == 62)
+        if (level == 62)
         {
             needsupergold = 6200;
         }
-        if (a == 63)
+        if (level == 63)
         {
             needsupergold = 6300;
         }
-        if (a == 64)
+        if (level == 64)
         {
             needsupergold = 6400;
         }
-        if (a == 65)
+        if (level == 65)
         {
             needsupergold = 6500;
         }
-        if (a == 66)
+        if (level == 66)
         {
             needsupergold = 6600;
         }
-        if (a == 67)
+        if (level == 67)
         {
             needsupergold = 6700;
         }
-        if (a == 68)
+        if (level == 68)
         {
             needsupergold = 6800;
         }
-        if (a == 69)
+        if (level == 69)
         {
             needsupergold = 6900;
         }
-        if (a == 70)
+        if (level == 70)
         {
             needsupergold = 7000;
         }
-        if (a == 71)
+        if (level == 71)
         {
             needsupergold = 7100;
         }
-        if (a == 72)
+        if (level == 72)
         {
             needsupergold = 7200;
         }
-        if (a == 73)
+        if (level == 73)
         {
             needsupergold = 7300;
         }
-        if (a == 74)
+        if (level == 74)
         {
             needsupergold = 7400;
         }
-        if (a == 75)
+        if (level == 75)
         {
             needsupergold = 7500;
         }
-        if (a == 76)
+        if (level == 76)
         {
             needsupergold = 7600;
         }
-        if (a == 77)
+        if (level == 77)
         {
             needsupergold = 7700;
         }
-        if (a == 78)
+        if (level == 78)
         {
             needsupergold = 7800;
         }
-        if (a == 79)
+        if (level == 79)
         {
             needsupergold = 7900;
         }
-        if (a == 80)
+        if (level == 80)
         {
             needsupergold = 8000;
         }
-        if (a == 81)
+        if (level == 81)
         {
             needsupergold = 8100;
         }
-        if (a == 82)
+        if (level == 82)
         {
             needsupergold = 8200;
         }
-        if (a == 83)
+        if (level == 83)
         {
             needsupergold = 8300;
         }
-        if (a == 84)
+        if (level == 84)
         {
             needsupergold = 8400;
         }
-        if (a == 85)
+        if (level == 85)
         {
             needsupergold = 8500;
         }
-        if (a == 86)
+        if (level == 86)
         {
             needsupergold = 8600;
         }
-        if (a == 87)
+        if (level == 87)
         {
             needsupergold = 8700;
         }
-        if (a == 88)
+        if (level == 88)
         {
             needsupergold = 8800;
         }
-        if (a == 89)
+        if (level == 89)
         {
             needsupergold = 8900;
         }
-        if (a == 90)
+        if (level == 90)
         {
             needsupergold = 9000;
         }
-        if (a == 91)
+        if (level == 91)
         {
             needsupergold = 9100;
         }
-        if (a == 92)
+        if (level == 92)
         {
             needsupergold = 9200;
         }
-        if (a == 93)
+        if (level == 93)
         {
             needsupergold = 9300;
         }
-        if (a == 94)
+        if (level == 94)
         {
             needsupergold = 9400;
         }
-        if (a == 95)
+        if (level == 95)
         {
             needsupergold = 9500;
         }
-        if (a == 96)
+        if (level == 96)
         {
             needsupergold = 9600;
         }
-        if (a == 97)
+        if (level == 97)
         {
             needsupergold = 9700;
         }
-        if (a == 98)
+        if (level == 98)
         {
             needsupergold = 9800;
         }
-        if (a == 99)
+        if (level == 99)
         {
             needsupergold = 9900;
         }
@@ -1401,404 +1401,404 @@ public class StateManager//싱글턴!!!
     }
 
     /// <summary>
-    /// Cost of the next stamina level is a * 100 for a in 1..99. It starts from 500 until the first
-    /// call sets it.
+    /// Cost of the next stamina level is level * 100 for level in 1..99. It starts from 500 until
+    /// the first call sets it.
     /// </summary>
-    public void HeroStaminaUpgradeButton(int a)
+    public void HeroStaminaUpgradeButton(int level)
     {
-        if (a == 1)
+        if (level == 1)
         {
             needstaminagold = 100;
         }
-        if (a == 2)
+        if (level == 2)
         {
             needstaminagold = 200;
         }
-        if (a == 3)
+        if (level == 3)
         {
             needstaminagold = 300;
         }
-        if (a == 4)
+        if (level == 4)
         {
             needstaminagold = 400;
         }
-        if (a == 5)
+        if (level == 5)
         {
             needstaminagold = 500;
         }
-        if (a == 6)
+        if (level == 6)
         {
             needstaminagold = 600;
         }
-        if (a == 7)
+        if (level == 7)
         {
             needstaminagold = 700;
         }
-        if (a == 8)
+        if (level == 8)
         {
             needstaminagold = 800;
         }
-        if (a == 9)
+        if (level == 9)
         {
             needstaminagold = 900;
         }
-        if (a == 10)
+        if (level == 10)
         {
             needstaminagold = 1000;
         }
-        if (a == 11)
+        if (level == 11)
         {
             needstaminagold = 1100;
         }
-        if (a == 12)
+        if (level == 12)
         {
             needstaminagold = 1200;
         }
-        if (a == 13)
+        if (level == 13)
         {
             needstaminagold = 1300;
         }
-        if (a == 14)
+        if (level == 14)
         {
             needstaminagold = 1400;
         }
-        if (a == 15)
+        if (level == 15)
         {
             needstaminagold = 1500;
         }
-        if (a == 16)
+        if (level == 16)
         {
             needstaminagold = 1600;
         }
-        if (a == 17)
+        if (level == 17)
         {
             needstaminagold = 1700;
         }
-        if (a == 18)
+        if (level == 18)
         {
             needstaminagold = 1800;
         }
-        if (a == 19)
+        if (level == 19)
         {
             needstaminagold = 1900;
         }
-        if (a == 20)
+        if (level == 20)
         {
             needstaminagold = 2000;
         }
-        if (a == 21)
+        if (level == 21)
         {
             needstaminagold = 2100;
         }
-        if (a == 22)
+        if (level == 22)
         {
             needstaminagold = 2200;
         }
-        if (a == 23)
+        if (level == 23)
         {
             needstaminagold = 2300;
         }
-        if (a == 24)
+        if (level == 24)
         {
             needstaminagold = 2400;
         }
-        if (a == 25)
+        if (level == 25)
         {
             needstaminagold = 2500;
         }
-        if (a == 26)
+        if (level == 26)
         {
             needstaminagold = 2600;
         }
-        if (a == 27)
+        if (level == 27)
         {
             needstaminagold = 2700;
         }
-        if (a == 28)
+        if (level == 28)
         {
             needstaminagold = 2800;
         }
-        if (a == 29)
+        if (level == 29)
         {
             needstaminagold = 2900;
         }
-        if (a == 30)
+        if (level == 30)
         {
             needstaminagold = 3000;
         }
-        if (a == 31)
+        if (level == 31)
         {
             needstaminagold = 3100;
         }
-        if (a == 32)
+        if (level == 32)
         {
             needstaminagold = 3200;
         }
-        if (a == 33)
+        if (level == 33)
         {
             needstaminagold = 3300;
         }
-        if (a == 34)
+        if (level == 34)
         {
             needstaminagold = 3400;
         }
-        if (a == 35)
+        if (level == 35)
         {
             needstaminagold = 3500;
         }
-        if (a == 36)
+        if (level == 36)
         {
             needstaminagold = 3600;
         }
-        if (a == 37)
+        if (level == 37)
         {
             needstaminagold = 3700;
         }
-        if (a == 38)
+        if (level == 38)
         {
             needstaminagold = 3800;
         }
-        if (a == 39)
+        if (level == 39)
         {
             needstaminagold = 3900;
         }
-        if (a == 40)
+        if (level == 40)
         {
             needstaminagold = 4000;
         }
-        if (a == 41)
+        if (level == 41)
         {
             needstaminagold = 4100;
         }
-        if (a == 42)
+        if (level == 42)
         {
             needstaminagold = 4200;
         }
-        if (a == 43)
+        if (level == 43)
         {
             needstaminagold = 4300;
         }
-        if (a == 44)
+        if (level == 44)
         {
             needstaminagold = 4400;
         }
-        if (a == 45)
+        if (level == 45)
         {
             needstaminagold = 4500;
         }
-        if (a == 46)
+        if (level == 46)
         {
             needstaminagold = 4600;
         }
-        if (a == 47)
+        if (level == 47)
         {
             needstaminagold = 4700;
         }
-        if (a == 48)
+        if (level == 48)
         {
             needstaminagold = 4800;
         }
-        if (a == 49)
+        if (level == 49)
         {
             needstaminagold = 4900;
         }
-        if (a == 50)
+        if (level == 50)
         {
             needstaminagold = 5000;
         }
-        if (a == 51)
+        if (level == 51)
         {
             needstaminagold = 5100;
         }
-        if (a == 52)
+        if (level == 52)
         {
             needstaminagold = 5200;
         }
-        if (a == 53)
+        if (level == 53)
         {
             needstaminagold = 5300;
         }
-        if (a == 54)
+        if (level == 54)
         {
             needstaminagold = 5400;
         }
-        if (a == 55)
+        if (level == 55)
         {
             needstaminagold = 5500;
         }
-        if (a == 56)
+        if (level == 56)
         {
             needstaminagold = 5600;
         }
-        if (a == 57)
+        if (level == 57)
         {
             needstaminagold = 5700;
         }
-        if (a == 58)
+        if (level == 58)
         {
             needstaminagold = 5800;
         }
-        if (a == 59)
+        if (level == 59)
         {
             needstaminagold = 5900;
         }
-        if (a == 60)
+        if (level == 60)
         {
             needstaminagold = 6000;
         }
-        if (a == 61)
+        if (level == 61)
         {
             needstaminagold = 6100;
         }
-        if (a == 62)
+        if (level == 62)
         {
             needstaminagold = 6200;
         }
-        if (a == 63)
+        if (level == 63)
         {
             needstaminagold = 6300;
         }
-        if (a == 64)
+        if (level == 64)
         {
             needstaminagold = 6400;
         }
-        if (a == 65)
+        if (level == 65)
         {
             needstaminagold = 6500;
         }
-        if (a == 66)
+        if (level == 66)
         {
             needstaminagold = 6600;
         }
-        if (a == 67)
+        if (level == 67)
         {
             needstaminagold = 6700;
         }
-        if (a == 68)
+        if (level == 68)
         {
             needstaminagold = 6800;
         }
-        if (a == 69)
+        if (level == 69)
         {
             needstaminagold = 6900;
         }
-        if (a == 70)
+        if (level == 70)
         {
             needstaminagold = 7000;
         }
-        if (a == 71)
+        if (level == 71)
         {
             needstaminagold = 7100;
         }
-        if (a == 72)
+        if (level == 72)
         {
             needstaminagold = 7200;
         }
-        if (a == 73)
+        if (level == 73)
         {
             needstaminagold = 7300;
         }
-        if (a == 74)
+        if (level == 74)
         {
             needstaminagold = 7400;
         }
-        if (a == 75)
+        if (level == 75)
         {
             needstaminagold = 7500;
         }
-        if (a == 76)
+        if (level == 76)
         {
             needstaminagold = 7600;
         }
-        if (a == 77)
+        if (level == 77)
         {
             needstaminagold = 7700;
         }
-        if (a == 78)
+        if (level == 78)
         {
             needstaminagold = 7800;
         }
-        if (a == 79)
+        if (level == 79)
         {
             needstaminagold = 7900;
         }
-        if (a == 80)
+        if (level == 80)
         {
             needstaminagold = 8000;
         }
-        if (a == 81)
+        if (level == 81)
         {
             needstaminagold = 8100;
         }
-        if (a == 82)
+        if (level == 82)
         {
             needstaminagold = 8200;
         }
-        if (a == 83)
+        if (level == 83)
         {
             needstaminagold = 8300;
         }
-        if (a == 84)
+        if (level == 84)
         {
             needstaminagold = 8400;
         }
-        if (a == 85)
+        if (level == 85)
         {
             needstaminagold = 8500;
         }
-        if (a == 86)
+        if (level == 86)
         {
             needstaminagold = 8600;
         }
-        if (a == 87)
+        if (level == 87)
         {
             needstaminagold = 8700;
         }
-        if (a == 88)
+        if (level == 88)
         {
             needstaminagold = 8800;
         }
-        if (a == 89)
+        if (level == 89)
         {
             needstaminagold = 8900;
         }
-        if (a == 90)
+        if (level == 90)
         {
             needstaminagold = 9000;
         }
-        if (a == 91)
+        if (level == 91)
         {
             needstaminagold = 9100;
         }
-        if (a == 92)
+        if (level == 92)
         {
             needstaminagold = 9200;
         }
-        if (a == 93)
+        if (level == 93)
         {
             needstaminagold = 9300;
         }
-        if (a == 94)
+        if (level == 94)
         {
             needstaminagold = 9400;
         }
-        if (a == 95)
+        if (level == 95)
         {
             needstaminagold = 9500;
         }
-        if (a == 96)
+        if (level == 96)
         {
             needstaminagold = 9600;
         }
-        if (a == 97)
+        if (level == 97)
         {
             needstaminagold = 9700;
         }
-        if (a == 98)
+        if (level == 98)
         {
             needstaminagold = 9800;
         }
-        if (a == 99)
+        if (level == 99)
         {
             needstaminagold = 9900;
         }
@@ -1815,403 +1815,404 @@ public class StateManager//싱글턴!!!
     }
 
     /// <summary>
-    /// Cost of the next attack level is a * 100 for a in 1..99. For example, level 30 costs 3000.
+    /// Cost of the next attack level is level * 100 for level in 1..99. For example, level 30 costs
+    /// 3000.
     /// </summary>
-    public void HeroAttackUpgradeButton(int a)
+    public void HeroAttackUpgradeButton(int level)
     {
-        if (a == 1)
+        if (level == 1)
         {
             needattackgold = 100;
         }
-        if (a == 2)
+        if (level == 2)
         {
             needattackgold = 200;
         }
-        if (a == 3)
+        if (level == 3)
         {
             needattackgold = 300;
         }
-        if (a == 4)
+        if (level == 4)
         {
             needattackgold = 400;
         }
-        if (a == 5)
+        if (level == 5)
         {
             needattackgold = 500;
         }
-        if (a == 6)
+        if (level == 6)
         {
             needattackgold = 600;
         }
-        if (a == 7)
+        if (level == 7)
         {
             needattackgold = 700;
         }
-        if (a == 8)
+        if (level == 8)
         {
             needattackgold = 800;
         }
-        if (a == 9)
+        if (level == 9)
         {
             needattackgold = 900;
         }
-        if (a == 10)
+        if (level == 10)
         {
             needattackgold = 1000;
         }
-        if (a == 11)
+        if (level == 11)
         {
             needattackgold = 1100;
         }
-        if (a == 12)
+        if (level == 12)
         {
             needattackgold = 1200;
         }
-        if (a == 13)
+        if (level == 13)
         {
             needattackgold = 1300;
         }
-        if (a == 14)
+        if (level == 14)
         {
             needattackgold = 1400;
         }
-        if (a == 15)
+        if (level == 15)
         {
             needattackgold = 1500;
         }
-        if (a == 16)
+        if (level == 16)
         {
             needattackgold = 1600;
         }
-        if (a == 17)
+        if (level == 17)
         {
             needattackgold = 1700;
         }
-        if (a == 18)
+        if (level == 18)
         {
             needattackgold = 1800;
         }
-        if (a == 19)
+        if (level == 19)
         {
             needattackgold = 1900;
         }
-        if (a == 20)
+        if (level == 20)
         {
             needattackgold = 2000;
         }
-        if (a == 21)
+        if (level == 21)
         {
             needattackgold = 2100;
         }
-        if (a == 22)
+        if (level == 22)
         {
             needattackgold = 2200;
         }
-        if (a == 23)
+        if (level == 23)
         {
             needattackgold = 2300;
         }
-        if (a == 24)
+        if (level == 24)
         {
             needattackgold = 2400;
         }
-        if (a == 25)
+        if (level == 25)
         {
             needattackgold = 2500;
         }
-        if (a == 26)
+        if (level == 26)
         {
             needattackgold = 2600;
         }
-        if (a == 27)
+        if (level == 27)
         {
             needattackgold = 2700;
         }
-        if (a == 28)
+        if (level == 28)
         {
             needattackgold = 2800;
         }
-        if (a == 29)
+        if (level == 29)
         {
             needattackgold = 2900;
         }
-        if (a == 30)
+        if (level == 30)
         {
             needattackgold = 3000;
         }
-        if (a == 31)
+        if (level == 31)
         {
             needattackgold = 3100;
         }
-        if (a == 32)
+        if (level == 32)
         {
             needattackgold = 3200;
         }
-        if (a == 33)
+        if (level == 33)
         {
             needattackgold = 3300;
         }
-        if (a == 34)
+        if (level == 34)
         {
             needattackgold = 3400;
         }
-        if (a == 35)
+        if (level == 35)
         {
             needattackgold = 3500;
         }
-        if (a == 36)
+        if (level == 36)
         {
             needattackgold = 3600;
         }
-        if (a == 37)
+        if (level == 37)
         {
             needattackgold = 3700;
         }
-        if (a == 38)
+        if (level == 38)
         {
             needattackgold = 3800;
         }
-        if (a == 39)
+        if (level == 39)
         {
             needattackgold = 3900;
         }
-        if (a == 40)
+        if (level == 40)
         {
             needattackgold = 4000;
         }
-        if (a == 41)
+        if (level == 41)
         {
             needattackgold = 4100;
         }
-        if (a == 42)
+        if (level == 42)
         {
             needattackgold = 4200;
         }
-        if (a == 43)
+        if (level == 43)
         {
             needattackgold = 4300;
         }
-        if (a == 44)
+        if (level == 44)
         {
             needattackgold = 4400;
         }
-        if (a == 45)
+        if (level == 45)
         {
             needattackgold = 4500;
         }
-        if (a == 46)
+        if (level == 46)
         {
             needattackgold = 4600;
         }
-        if (a == 47)
+        if (level == 47)
         {
             needattackgold = 4700;
         }
-        if (a == 48)
+        if (level == 48)
         {
             needattackgold = 4800;
         }
-        if (a == 49)
+        if (level == 49)
         {
             needattackgold = 4900;
         }
-        if (a == 50)
+        if (level == 50)
         {
             needattackgold = 5000;
         }
-        if (a == 51)
+        if (level == 51)
         {
             needattackgold = 5100;
         }
-        if (a == 52)
+        if (level == 52)
         {
             needattackgold = 5200;
         }
-        if (a == 53)
+        if (level == 53)
         {
             needattackgold = 5300;
         }
-        if (a == 54)
+        if (level == 54)
         {
             needattackgold = 5400;
         }
-        if (a == 55)
+        if (level == 55)
         {
             needattackgold = 5500;
         }
-        if (a == 56)
+        if (level == 56)
         {
             needattackgold = 5600;
         }
-        if (a == 57)
+        if (level == 57)
         {
             needattackgold = 5700;
         }
-        if (a == 58)
+        if (level == 58)
         {
             needattackgold = 5800;
         }
-        if (a == 59)
+        if (level == 59)
         {
             needattackgold = 5900;
         }
-        if (a == 60)
+        if (level == 60)
         {
             needattackgold = 6000;
         }
-        if (a == 61)
+        if (level == 61)
         {
             needattackgold = 6100;
         }
-        if (a == 62)
+        if (level == 62)
         {
             needattackgold = 6200;
         }
-        if (a == 63)
+        if (level == 63)
         {
             needattackgold = 6300;
         }
-        if (a == 64)
+        if (level == 64)
         {
             needattackgold = 6400;
         }
-        if (a == 65)
+        if (level == 65)
         {
             needattackgold = 6500;
         }
-        if (a == 66)
+        if (level == 66)
         {
             needattackgold = 6600;
         }
-        if (a == 67)
+        if (level == 67)
         {
             needattackgold = 6700;
         }
-        if (a == 68)
+        if (level == 68)
         {
             needattackgold = 6800;
         }
-        if (a == 69)
+        if (level == 69)
         {
             needattackgold = 6900;
         }
-        if (a == 70)
+        if (level == 70)
         {
             needattackgold = 7000;
         }
-        if (a == 71)
+        if (level == 71)
         {
             needattackgold = 7100;
         }
-        if (a == 72)
+        if (level == 72)
         {
             needattackgold = 7200;
         }
-        if (a == 73)
+        if (level == 73)
         {
             needattackgold = 7300;
         }
-        if (a == 74)
+        if (level == 74)
         {
             needattackgold = 7400;
         }
-        if (a == 75)
+        if (level == 75)
         {
             needattackgold = 7500;
         }
-        if (a == 76)
+        if (level == 76)
         {
             needattackgold = 7600;
         }
-        if (a == 77)
+        if (level == 77)
         {
             needattackgold = 7700;
         }
-        if (a == 78)
+        if (level == 78)
         {
             needattackgold = 7800;
         }
-        if (a == 79)
+        if (level == 79)
         {
             needattackgold = 7900;
         }
-        if (a == 80)
+        if (level == 80)
         {
             needattackgold = 8000;
         }
-        if (a == 81)
+        if (level == 81)
         {
             needattackgold = 8100;
         }
-        if (a == 82)
+        if (level == 82)
         {
             needattackgold = 8200;
         }
-        if (a == 83)
+        if (level == 83)
         {
             needattackgold = 8300;
         }
-        if (a == 84)
+        if (level == 84)
         {
             needattackgold = 8400;
         }
-        if (a == 85)
+        if (level == 85)
         {
             needattackgold = 8500;
         }
-        if (a == 86)
+        if (level == 86)
         {
             needattackgold = 8600;
         }
-        if (a == 87)
+        if (level == 87)
         {
             needattackgold = 8700;
         }
-        if (a == 88)
+        if (level == 88)
         {
             needattackgold = 8800;
         }
-        if (a == 89)
+        if (level == 89)
         {
             needattackgold = 8900;
         }
-        if (a == 90)
+        if (level == 90)
         {
             needattackgold = 9000;
         }
-        if (a == 91)
+        if (level == 91)
         {
             needattackgold = 9100;
         }
-        if (a == 92)
+        if (level == 92)
         {
             needattackgold = 9200;
         }
-        if (a == 93)
+        if (level == 93)
         {
             needattackgold = 9300;
         }
-        if (a == 94)
+        if (level == 94)
         {
             needattackgold = 9400;
         }
-        if (a == 95)
+        if (level == 95)
         {
             needattackgold = 9500;
         }
-        if (a == 96)
+        if (level == 96)
         {
             needattackgold = 9600;
         }
-        if (a == 97)
+        if (level == 97)
         {
             needattackgold = 9700;
         }
-        if (a == 98)
+        if (level == 98)
         {
             needattackgold = 9800;
         }
-        if (a == 99)
+        if (level == 99)
         {
             needattackgold = 9900;
         }
@@ -2228,404 +2229,404 @@ public class StateManager//싱글턴!!!
     }
 
     /// <summary>
-    /// Cost of the next magic level is a * 100 for a in 1..99. Any other a reuses the previous
-    /// cost.
+    /// Cost of the next magic level is level * 100 for level in 1..99. Any other level reuses the
+    /// previous cost.
     /// </summary>
-    public void HeroMagicUpgradeButton(int a)
+    public void HeroMagicUpgradeButton(int level)
     {
-        if (a == 1)
+        if (level == 1)
         {
             needmagicgold = 100;
         }
-        if (a == 2)
+        if (level == 2)
         {
             needmagicgold = 200;
         }
-        if (a == 3)
+        if (level == 3)
         {
             needmagicgold = 300;
         }
-        if (a == 4)
+        if (level == 4)
         {
             needmagicgold = 400;
         }
-        if (a == 5)
+        if (level == 5)
         {
             needmagicgold = 500;
         }
-        if (a == 6)
+        if (level == 6)
         {
             needmagicgold = 600;
         }
-        if (a == 7)
+        if (level == 7)
         {
             needmagicgold = 700;
         }
-        if (a == 8)
+        if (level == 8)
         {
             needmagicgold = 800;
         }
-        if (a == 9)
+        if (level == 9)
         {
             needmagicgold = 900;
         }
-        if (a == 10)
+        if (level == 10)
         {
             needmagicgold = 1000;
         }
-        if (a == 11)
+        if (level == 11)
         {
             needmagicgold = 1100;
         }
-        if (a == 12)
+        if (level == 12)
         {
             needmagicgold = 1200;
         }
-        if (a == 13)
+        if (level == 13)
         {
             needmagicgold = 1300;
         }
-        if (a == 14)
+        if (level == 14)
         {
             needmagicgold = 1400;
         }
-        if (a == 15)
+        if (level == 15)
         {
             needmagicgold = 1500;
         }
-        if (a == 16)
+        if (level == 16)
         {
             needmagicgold = 1600;
         }
-        if (a == 17)
+        if (level == 17)
         {
             needmagicgold = 1700;
         }
-        if (a == 18)
+        if (level == 18)
         {
             needmagicgold = 1800;
         }
-        if (a == 19)
+        if (level == 19)
         {
             needmagicgold = 1900;
         }
-        if (a == 20)
+        if (level == 20)
         {
             needmagicgold = 2000;
         }
-        if (a == 21)
+        if (level == 21)
         {
             needmagicgold = 2100;
         }
-        if (a == 22)
+        if (level == 22)
         {
             needmagicgold = 2200;
         }
-        if (a == 23)
+        if (level == 23)
         {
             needmagicgold = 2300;
         }
-        if (a == 24)
+        if (level == 24)
         {
             needmagicgold = 2400;
         }
-        if (a == 25)
+        if (level == 25)
         {
             needmagicgold = 2500;
         }
-        if (a == 26)
+        if (level == 26)
         {
             needmagicgold = 2600;
         }
-        if (a == 27)
+        if (level == 27)
         {
             needmagicgold = 2700;
         }
-        if (a == 28)
+        if (level == 28)
         {
             needmagicgold = 2800;
         }
-        if (a == 29)
+        if (level == 29)
         {
             needmagicgold = 2900;
         }
-        if (a == 30)
+        if (level == 30)
         {
             needmagicgold = 3000;
         }
-        if (a == 31)
+        if (level == 31)
         {
             needmagicgold = 3100;
         }
-        if (a == 32)
+        if (level == 32)
         {
             needmagicgold = 3200;
         }
-        if (a == 33)
+        if (level == 33)
         {
             needmagicgold = 3300;
         }
-        if (a == 34)
+        if (level == 34)
         {
             needmagicgold = 3400;
         }
-        if (a == 35)
+        if (level == 35)
         {
             needmagicgold = 3500;
         }
-        if (a == 36)
+        if (level == 36)
         {
             needmagicgold = 3600;
         }
-        if (a == 37)
+        if (level == 37)
         {
             needmagicgold = 3700;
         }
-        if (a == 38)
+        if (level == 38)
         {
             needmagicgold = 3800;
         }
-        if (a == 39)
+        if (level == 39)
         {
             needmagicgold = 3900;
         }
-        if (a == 40)
+        if (level == 40)
         {
             needmagicgold = 4000;
         }
-        if (a == 41)
+        if (level == 41)
         {
             needmagicgold = 4100;
         }
-        if (a == 42)
+        if (level == 42)
         {
             needmagicgold = 4200;
         }
-        if (a == 43)
+        if (level == 43)
         {
             needmagicgold = 4300;
         }
-        if (a == 44)
+        if (level == 44)
         {
             needmagicgold = 4400;
         }
-        if (a == 45)
+        if (level == 45)
         {
             needmagicgold = 4500;
         }
-        if (a == 46)
+        if (level == 46)
         {
             needmagicgold = 4600;
         }
-        if (a == 47)
+        if (level == 47)
         {
             needmagicgold = 4700;
         }
-        if (a == 48)
+        if (level == 48)
         {
             needmagicgold = 4800;
         }
-        if (a == 49)
+        if (level == 49)
         {
             needmagicgold = 4900;
         }
-        if (a == 50)
+        if (level == 50)
         {
             needmagicgold = 5000;
         }
-        if (a == 51)
+        if (level == 51)
         {
             needmagicgold = 5100;
         }
-        if (a == 52)
+        if (level == 52)
         {
             needmagicgold = 5200;
         }
-        if (a == 53)
+        if (level == 53)
         {
             needmagicgold = 5300;
         }
-        if (a == 54)
+        if (level == 54)
         {
             needmagicgold = 5400;
         }
-        if (a == 55)
+        if (level == 55)
         {
             needmagicgold = 5500;
         }
-        if (a == 56)
+        if (level == 56)
         {
             needmagicgold = 5600;
         }
-        if (a == 57)
+        if (level == 57)
         {
             needmagicgold = 5700;
         }
-        if (a == 58)
+        if (level == 58)
         {
             needmagicgold = 5800;
         }
-        if (a == 59)
+        if (level == 59)
         {
             needmagicgold = 5900;
         }
-        if (a == 60)
+        if (level == 60)
         {
             needmagicgold = 6000;
         }
-        if (a == 61)
+        if (level == 61)
         {
             needmagicgold = 6100;
         }
-        if (a == 62)
+        if (level == 62)
         {
             needmagicgold = 6200;
         }
-        if (a == 63)
+        if (level == 63)
         {
             needmagicgold = 6300;
         }
-        if (a == 64)
+        if (level == 64)
         {
             needmagicgold = 6400;
         }
-        if (a == 65)
+        if (level == 65)
         {
             needmagicgold = 6500;
         }
-        if (a == 66)
+        if (level == 66)
         {
             needmagicgold = 6600;
         }
-        if (a == 67)
+        if (level == 67)
         {
             needmagicgold = 6700;
         }
-        if (a == 68)
+        if (level == 68)
         {
             needmagicgold = 6800;
         }
-        if (a == 69)
+        if (level == 69)
         {
             needmagicgold = 6900;
         }
-        if (a == 70)
+        if (level == 70)
         {
             needmagicgold = 7000;
         }
-        if (a == 71)
+        if (level == 71)
         {
             needmagicgold = 7100;
         }
-        if (a == 72)
+        if (level == 72)
         {
             needmagicgold = 7200;
         }
-        if (a == 73)
+        if (level == 73)
         {
             needmagicgold = 7300;
         }
-        if (a == 74)
+        if (level == 74)
         {
             needmagicgold = 7400;
         }
-        if (a == 75)
+        if (level == 75)
         {
             needmagicgold = 7500;
         }
-        if (a == 76)
+        if (level == 76)
         {
             needmagicgold = 7600;
         }
-        if (a == 77)
+        if (level == 77)
         {
             needmagicgold = 7700;
         }
-        if (a == 78)
+        if (level == 78)
         {
             needmagicgold = 7800;
         }
-        if (a == 79)
+        if (level == 79)
         {
             needmagicgold = 7900;
         }
-        if (a == 80)
+        if (level == 80)
         {
             needmagicgold = 8000;
         }
-        if (a == 81)
+        if (level == 81)
         {
             needmagicgold = 8100;
         }
-        if (a == 82)
+        if (level == 82)
         {
             needmagicgold = 8200;
         }
-        if (a == 83)
+        if (level == 83)
         {
             needmagicgold = 8300;
         }
-        if (a == 84)
+        if (level == 84)
         {
             needmagicgold = 8400;
         }
-        if (a == 85)
+        if (level == 85)
         {
             needmagicgold = 8500;
         }
-        if (a == 86)
+        if (level == 86)
         {
             needmagicgold = 8600;
         }
-        if (a == 87)
+        if (level == 87)
         {
             needmagicgold = 8700;
         }
-        if (a == 88)
+        if (level == 88)
         {
             needmagicgold = 8800;
         }
-        if (a == 89)
+        if (level == 89)
         {
             needmagicgold = 8900;
         }
-        if (a == 90)
+        if (level == 90)
         {
             needmagicgold = 9000;
         }
-        if (a == 91)
+        if (level == 91)
         {
             needmagicgold = 9100;
         }
-        if (a == 92)
+        if (level == 92)
         {
             needmagicgold = 9200;
         }
-        if (a == 93)
+        if (level == 93)
         {
             needmagicgold = 9300;
         }
-        if (a == 94)
+        if (level == 94)
         {
             needmagicgold = 9400;
         }
-        if (a == 95)
+        if (level == 95)
         {
             needmagicgold = 9500;
         }
-        if (a == 96)
+        if (level == 96)
         {
             needmagicgold = 9600;
         }
-        if (a == 97)
+        if (level == 97)
         {
             needmagicgold = 9700;
         }
-        if (a == 98)
+        if (level == 98)
         {
             needmagicgold = 9800;
         }
-        if (a == 99)
+        if (level == 99)
         {
             needmagicgold = 9900;
         }
@@ -2972,14 +2973,14 @@ public class StateManager//싱글턴!!!
         StateManager.gold = StateManager.gold + buygold;
     }
     /// <summary>
-    /// Shows the reward panel and the ad-blocking overlay, then keeps a for rewardlabelreturn. Both
-    /// panels are taken from the scene's MainManager.
+    /// Shows the reward panel and the ad-blocking overlay, then keeps gem for rewardlabelreturn.
+    /// Both panels are taken from the scene's MainManager.
     /// </summary>
-    public void rewordsOpen(int a)
+    public void rewordsOpen(int gem)
     {
         GameObject.Find("MainManager").GetComponent<MainManager>().rewords.SetActive(true);
         GameObject.Find("MainManager").GetComponent<MainManager>().AdsblockUI.SetActive(true);
-        rewardgem = a;
+        rewardgem = gem;
     }
     public int rewardlabelreturn()
     {
