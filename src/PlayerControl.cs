@@ -872,11 +872,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 15 * clearNum;
-				civilianeaith.maxenemyhealth = 15 * clearNum;
+				civilianhealth.enemyhealth = 15 * clearNum;
+				civilianhealth.maxenemyhealth = 15 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -902,11 +902,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 30 * clearNum;
-				civilianeaith.maxenemyhealth = 30 * clearNum;
+				civilianhealth.enemyhealth = 30 * clearNum;
+				civilianhealth.maxenemyhealth = 30 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -942,11 +942,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 30 * clearNum;
-				civilianeaith.maxenemyhealth = 30 * clearNum;
+				civilianhealth.enemyhealth = 30 * clearNum;
+				civilianhealth.maxenemyhealth = 30 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1011,11 +1011,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 45 * clearNum;
-				civilianeaith.maxenemyhealth = 45 * clearNum;
+				civilianhealth.enemyhealth = 45 * clearNum;
+				civilianhealth.maxenemyhealth = 45 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1039,10 +1039,10 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			E2Die[] newe2Die = FindObjectsOfType<E2Die>();
-			foreach (E2Die e1d in newe2Die)
+			foreach (E2Die e2d in newe2Die)
 			{
 
-				e1d.enemyExp = 200 * clearNum;
+				e2d.enemyExp = 200 * clearNum;
 			}
 
 			fireFlamedamage = 8 * clearNum;
@@ -1069,11 +1069,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 110 * clearNum;
-				civilianeaith.maxenemyhealth = 110 * clearNum;
+				civilianhealth.enemyhealth = 110 * clearNum;
+				civilianhealth.maxenemyhealth = 110 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1106,17 +1106,17 @@ public class PlayerControl : MonoBehaviour
 
 
 
-			middlebosshealth[] newMiddle5 = FindObjectsOfType<middlebosshealth>();
-			foreach (middlebosshealth mf in newMiddle5)
+			middlebosshealth[] newmiddlebosshealth = FindObjectsOfType<middlebosshealth>();
+			foreach (middlebosshealth mbh in newmiddlebosshealth)
 			{
 
 
 				// boos5Damage, health and exp of every middlebosshealth found are set together, so
 				// all middle bosses active at that moment get the stage-5 values.
-				mf.boos5Damage = 10 * clearNum;
-				mf.enemyhealth = 1500 * clearNum;
-				mf.maxenemyhealth = 1500 * clearNum;
-				mf.bossExp = 1500 * clearNum;
+				mbh.boos5Damage = 10 * clearNum;
+				mbh.enemyhealth = 1500 * clearNum;
+				mbh.maxenemyhealth = 1500 * clearNum;
+				mbh.bossExp = 1500 * clearNum;
 			}
 
 			fireFlamedamage = 10 * clearNum;
@@ -1144,11 +1144,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 130 * clearNum;
-				civilianeaith.maxenemyhealth = 130 * clearNum;
+				civilianhealth.enemyhealth = 130 * clearNum;
+				civilianhealth.maxenemyhealth = 130 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1222,11 +1222,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 150 * clearNum;
-				civilianeaith.maxenemyhealth = 150 * clearNum;
+				civilianhealth.enemyhealth = 150 * clearNum;
+				civilianhealth.maxenemyhealth = 150 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1300,11 +1300,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 170 * clearNum;
-				civilianeaith.maxenemyhealth = 170 * clearNum;
+				civilianhealth.enemyhealth = 170 * clearNum;
+				civilianhealth.maxenemyhealth = 170 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1388,11 +1388,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 190 * clearNum;
-				civilianeaith.maxenemyhealth = 190 * clearNum;
+				civilianhealth.enemyhealth = 190 * clearNum;
+				civilianhealth.maxenemyhealth = 190 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1466,11 +1466,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 210 * clearNum;
-				civilianeaith.maxenemyhealth = 210 * clearNum;
+				civilianhealth.enemyhealth = 210 * clearNum;
+				civilianhealth.maxenemyhealth = 210 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1558,11 +1558,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 230 * clearNum;
-				civilianeaith.maxenemyhealth = 230 * clearNum;
+				civilianhealth.enemyhealth = 230 * clearNum;
+				civilianhealth.maxenemyhealth = 230 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1654,11 +1654,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 250 * clearNum;
-				civilianeaith.maxenemyhealth = 250 * clearNum;
+				civilianhealth.enemyhealth = 250 * clearNum;
+				civilianhealth.maxenemyhealth = 250 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1729,11 +1729,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 270 * clearNum;
-				civilianeaith.maxenemyhealth = 270 * clearNum;
+				civilianhealth.enemyhealth = 270 * clearNum;
+				civilianhealth.maxenemyhealth = 270 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1825,11 +1825,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 290 * clearNum;
-				civilianeaith.maxenemyhealth = 290 * clearNum;
+				civilianhealth.enemyhealth = 290 * clearNum;
+				civilianhealth.maxenemyhealth = 290 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1926,11 +1926,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 310 * clearNum;
-				civilianeaith.maxenemyhealth = 310 * clearNum;
+				civilianhealth.enemyhealth = 310 * clearNum;
+				civilianhealth.maxenemyhealth = 310 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -1983,8 +1983,8 @@ public class PlayerControl : MonoBehaviour
 
 			// Stage 15 overwrites every middlebosshealth found with the higher stage-15 values
 			// (40, 3500, 5000 per clear).
-			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>();
-			foreach (middlebosshealth mbh in newMiddlee15)
+			middlebosshealth[] newmiddlebosshealth = FindObjectsOfType<middlebosshealth>();
+			foreach (middlebosshealth mbh in newmiddlebosshealth)
 			{
 
 				mbh.boos5Damage = 40*clearNum;
@@ -2036,11 +2036,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 330 * clearNum;
-				civilianeaith.maxenemyhealth = 330 * clearNum;
+				civilianhealth.enemyhealth = 330 * clearNum;
+				civilianhealth.maxenemyhealth = 330 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -2132,11 +2132,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 350 * clearNum;
-				civilianeaith.maxenemyhealth = 350 * clearNum;
+				civilianhealth.enemyhealth = 350 * clearNum;
+				civilianhealth.maxenemyhealth = 350 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -2234,11 +2234,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 370 * clearNum;
-				civilianeaith.maxenemyhealth = 370 * clearNum;
+				civilianhealth.enemyhealth = 370 * clearNum;
+				civilianhealth.maxenemyhealth = 370 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -2334,11 +2334,11 @@ public class PlayerControl : MonoBehaviour
 			}
 
 			CivilianHealth[] newcivilianhealth = FindObjectsOfType<CivilianHealth>();
-			foreach (CivilianHealth civilianeaith in newcivilianhealth)
+			foreach (CivilianHealth civilianhealth in newcivilianhealth)
 			{
 
-				civilianeaith.enemyhealth = 390 * clearNum;
-				civilianeaith.maxenemyhealth = 390 * clearNum;
+				civilianhealth.enemyhealth = 390 * clearNum;
+				civilianhealth.maxenemyhealth = 390 * clearNum;
 			}
 
 			cividie[] newcividie = FindObjectsOfType<cividie>();
@@ -2432,8 +2432,8 @@ public class PlayerControl : MonoBehaviour
 			SuperButtonobj.SetActive(false);
 			Maincamera.GetComponent<Camera>().orthographicSize = 20f;
 			JumpButtonobj.GetComponent<Animation>().Play();
-			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>();
-			foreach (middlebosshealth mbh in newMiddlee15)
+			middlebosshealth[] newmiddlebosshealth = FindObjectsOfType<middlebosshealth>();
+			foreach (middlebosshealth mbh in newmiddlebosshealth)
 			{
 
 				mbh.boos5Damage = 20 * clearNum;
@@ -2469,8 +2469,8 @@ public class PlayerControl : MonoBehaviour
 			SuperButtonobj.SetActive(false);
 			Maincamera.GetComponent<Camera>().orthographicSize = 20f;
 			JumpButtonobj.GetComponent<Animation>().Play();
-			middlebosshealth[] newMiddlee15 = FindObjectsOfType<middlebosshealth>();
-			foreach (middlebosshealth mbh in newMiddlee15)
+			middlebosshealth[] newmiddlebosshealth = FindObjectsOfType<middlebosshealth>();
+			foreach (middlebosshealth mbh in newmiddlebosshealth)
 			{
 
 				mbh.boos5Damage = 60 * clearNum;
@@ -3043,8 +3043,8 @@ public class PlayerControl : MonoBehaviour
 		middle20BossHPBar.SetActive(true);
 		middle20Bossobj.SetActive(true);
 		EnemyPool.instance.EnemyStgae1.SetActive(false);
-		Vector3 stage2Pos = new Vector3(348, 5.8f, -4.0f);
-		this.transform.position = stage2Pos;
+		Vector3 stageBossPos = new Vector3(348, 5.8f, -4.0f);
+		this.transform.position = stageBossPos;
 
 	}
 	IEnumerator lastending()
