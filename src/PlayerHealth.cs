@@ -156,7 +156,7 @@ public class PlayerHealth : MonoBehaviour
 			HeroLevel15Head.SetActive(true);
 			HeroLevel30WingL.SetActive(false);
 			HeroLevel30WingR.SetActive(false);
-			herolevel15HPcheck = true;;
+			herolevel15HPcheck = true;
 			herolevel30Powercheck = false;
 		}
 		if(storylevel == 3)
@@ -164,7 +164,7 @@ public class PlayerHealth : MonoBehaviour
 			HeroLevel15Head.SetActive(true);
 			HeroLevel30WingL.SetActive(true);
 			HeroLevel30WingR.SetActive(true);
-			herolevel15HPcheck = true;;
+			herolevel15HPcheck = true;
 			herolevel30Powercheck = true;
 		}
 		
